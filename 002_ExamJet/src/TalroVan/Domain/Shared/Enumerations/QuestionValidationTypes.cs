@@ -1,0 +1,11 @@
+namespace TalroVan.Domain.Shared.Enumerations
+{
+    /// <summary>
+    /// Valid is 0, so a default value of this enum reads as valid.
+    /// </summary>
+    public enum QuestionValidationTypes
+    {
+        Valid = 0,
+        QuestionTextIsEmpty = 1,
+    }
+}

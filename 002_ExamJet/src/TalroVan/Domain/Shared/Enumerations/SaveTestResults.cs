@@ -1,0 +1,12 @@
+namespace TalroVan.Domain.Shared.Enumerations
+{
+    /// <summary>
+    /// Values follow declaration order, so reordering changes any stored numbers.
+    /// </summary>
+    public enum SaveTestResults
+    {
+        SaveOnLocalComputer,
+        SaveOnNetwork,
+        SaveOnline,
+    }
+}

@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace TalroVan.Domain.Shared.Enumerations
+{
+    /// <summary>
+    /// Male is 0, the default value of an unset field.
+    /// </summary>
+    public enum Sex
+    {
+        Male,
+        Female,
+    }
+}
