@@ -1,4 +1,4 @@
-namespace TalroVan.Domain.Shared.Enumerations
+namespace ExamJet.Domain.Shared.Enumerations
 {
     /// <summary>
     /// Codes in this file sit in the 1800 range, apart from the 1100, 1400, 1500 and 1700 ranges

@@ -1,6 +1,6 @@
 using System.Linq;
 
-namespace TalroVan.Domain.Shared.Enumerations
+namespace ExamJet.Domain.Shared.Enumerations
 {
     /// <summary>
     /// Values follow declaration order, so AvailableNow is 0 and HideNow is 3; reordering changes

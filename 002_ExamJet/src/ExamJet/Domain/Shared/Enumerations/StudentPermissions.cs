@@ -1,4 +1,4 @@
-namespace TalroVan.Domain.Shared.Enumerations
+namespace ExamJet.Domain.Shared.Enumerations
 {
     /// <summary>
     /// Student permission codes run from 1401 to 1407; the numbers must stay distinct from the

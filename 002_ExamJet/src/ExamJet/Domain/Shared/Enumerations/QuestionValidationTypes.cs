@@ -1,4 +1,4 @@
-namespace TalroVan.Domain.Shared.Enumerations
+namespace ExamJet.Domain.Shared.Enumerations
 {
     /// <summary>
     /// Valid is 0, so a default value of this enum reads as valid.

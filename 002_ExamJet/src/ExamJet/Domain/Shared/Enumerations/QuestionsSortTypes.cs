@@ -1,4 +1,4 @@
-namespace TalroVan.Domain.Shared.Enumerations
+namespace ExamJet.Domain.Shared.Enumerations
 {
     /// <summary>
     /// No explicit values, so the numbers follow declaration order; inserting a member shifts any

@@ -1,4 +1,4 @@
-namespace TalroVan.Domain.Shared.Enumerations
+namespace ExamJet.Domain.Shared.Enumerations
 {
     /// <summary>
     /// Values follow declaration order, so reordering changes any stored numbers.

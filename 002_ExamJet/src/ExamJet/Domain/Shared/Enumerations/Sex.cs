@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 
-namespace TalroVan.Domain.Shared.Enumerations
+namespace ExamJet.Domain.Shared.Enumerations
 {
     /// <summary>
     /// Male is 0, the default value of an unset field.
