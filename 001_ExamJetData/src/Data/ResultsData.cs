@@ -9,6 +9,7 @@ namespace ExamJet.Data.Data
     using ExamJet.Domain.ExamJet.Student;
     using ExamJet.Domain.ExamJet.Test;
     using ExamJet.Domain.ExamJet.TestResult;
+    using ExamJet.Domain.Shared.Enumerations;
     using ExamJet.DTO;
 
     /// <summary>
@@ -61,7 +62,7 @@ namespace ExamJet.Data.Data
                         TestNumber = d.Test.TestNumber,
                         DateTaken = d.DateTaken,
                         AccessCode = d.AccessCode,
-                        StudentName = d.Test.TestAuthorizationType == 1 ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
+                        StudentName = d.Test.TestAuthorizationType == TestAuthorizationType.GenerateAccessCodes ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
                         LastTakenDate = context.TestResults.Where(c => c.Test.Id == d.Test.Id).Max(c => c.DateTaken),
                         TakeCount = context.TestResults.Where(tc => tc.Test.Id == d.Test.Id).Count()
                     })
@@ -156,7 +157,7 @@ namespace ExamJet.Data.Data
                         TestNumber = d.Test.TestNumber,
                         DateTaken = d.DateTaken,
                         AccessCode = d.AccessCode,
-                        StudentName = d.Test.TestAuthorizationType == 1 ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
+                        StudentName = d.Test.TestAuthorizationType == TestAuthorizationType.GenerateAccessCodes ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
                         LastTakenDate = context.TestResults.Where(c => c.Test.Id == d.Test.Id).Max(c => c.DateTaken),
                         TakeCount = context.TestResults.Where(tc => tc.Test.Id == d.Test.Id).Count()
                     })
@@ -205,7 +206,7 @@ namespace ExamJet.Data.Data
                             TestResultId = d.Id,
                             TestId = d.Test.Id,
                             StudentId = d.Student != null ? d.Student.Id : (int?)null,
-                            StudentName = d.Test.TestAuthorizationType == 1 ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
+                            StudentName = d.Test.TestAuthorizationType == TestAuthorizationType.GenerateAccessCodes ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
                             DateTaken = d.DateTaken,
                             Points = d.PointsEarned,
                             Score = d.ScoreEarned,
@@ -304,7 +305,7 @@ namespace ExamJet.Data.Data
                         TestResultId = d.Id,
                         TestId = d.Test.Id,
                         StudentId = d.Student == null ? (int?)null : d.Student.Id,
-                        StudentName = d.Test.TestAuthorizationType == 1 ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
+                        StudentName = d.Test.TestAuthorizationType == TestAuthorizationType.GenerateAccessCodes ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
                         DateTaken = d.DateTaken,
                         Points = d.PointsEarned,
                         Score = d.ScoreEarned,
@@ -385,7 +386,7 @@ namespace ExamJet.Data.Data
                         .Select(d =>
                             new StudentDetailsDTO
                             {
-                                StudentName = d.Test.TestAuthorizationType == 1 ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
+                                StudentName = d.Test.TestAuthorizationType == TestAuthorizationType.GenerateAccessCodes ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
                                 DateTaken = d.DateTaken,
                                 TimeSpentTicks = d.TimeSpentTicks,
                                 PointsEarned = d.PointsEarned,
@@ -424,6 +425,7 @@ namespace ExamJet.Data.Data
                         TestId = d.Id,
                         TestName = d.Name,
                         TestNumber = d.TestNumber,
+                        TestType = d.TestType,
                         CreateDate = d.CreateDate,
                         GradingScaleName = d.GradingScale.Name,
                         NumberOfTakes = context.TestResults.Where(tc => tc.Test_Id == testId).Count()
@@ -478,7 +480,7 @@ namespace ExamJet.Data.Data
                         TestName = d.Test.Name,
                         TestNumber = d.Test.TestNumber,
                         TestType = d.Test.TestType,
-                        StudentName = d.Test.TestAuthorizationType == 1 ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
+                        StudentName = d.Test.TestAuthorizationType == TestAuthorizationType.GenerateAccessCodes ? d.Student.PersonalInfo.FirstName + " " + d.Student.PersonalInfo.LastName : d.StudentFullName == string.Empty ? "[Anonymous]" : d.StudentFullName,
                         TimeSpentTicks = d.TimeSpentTicks,
                         NumberOfQuestions = d.NumberOfQuestions,
                         AnsweredQuestions = d.AnsweredQuestions,

@@ -73,12 +73,12 @@ namespace ExamJet.Data.Data
                 // the data source set.
                 switch (authenticationType)
                 {
-                    case AuthenticationType.Windows:
+                    case AuthenticationType.WindowsAuthentication:
                         {
                             sb.IntegratedSecurity = true;
                         }
                         break;
-                    case AuthenticationType.Sql:
+                    case AuthenticationType.SqlServerAuthentication:
                         {
                             sb.IntegratedSecurity = false;
                             sb.UserID = userName;
@@ -139,12 +139,12 @@ namespace ExamJet.Data.Data
                 var sb = new SqlConnectionStringBuilder { DataSource = serverName, InitialCatalog = databaseName };
                 switch (authenticationType)
                 {
-                    case AuthenticationType.Windows:
+                    case AuthenticationType.WindowsAuthentication:
                         {
                             sb.IntegratedSecurity = true;
                         }
                         break;
-                    case AuthenticationType.Sql:
+                    case AuthenticationType.SqlServerAuthentication:
                         {
                             sb.IntegratedSecurity = false;
                             sb.UserID = userName;
@@ -185,12 +185,12 @@ namespace ExamJet.Data.Data
                              };
                 switch (authenticationType)
                 {
-                    case AuthenticationType.Windows:
+                    case AuthenticationType.WindowsAuthentication:
                         {
                             sb.IntegratedSecurity = true;
                         }
                         break;
-                    case AuthenticationType.Sql:
+                    case AuthenticationType.SqlServerAuthentication:
                         {
                             sb.IntegratedSecurity = false;
                             sb.UserID = userName;
@@ -339,12 +339,12 @@ namespace ExamJet.Data.Data
                          };
             switch (databaseSetting.AuthenticationType)
             {
-                case AuthenticationType.Windows:
+                case AuthenticationType.WindowsAuthentication:
                     {
                         sb.IntegratedSecurity = true;
                     }
                     break;
-                case AuthenticationType.Sql:
+                case AuthenticationType.SqlServerAuthentication:
                     {
                         sb.IntegratedSecurity = false;
                         sb.UserID = databaseSetting.UserName;
@@ -364,12 +364,12 @@ namespace ExamJet.Data.Data
                          };
             switch (authenticationType)
             {
-                case AuthenticationType.Windows:
+                case AuthenticationType.WindowsAuthentication:
                     {
                         sb.IntegratedSecurity = true;
                     }
                     break;
-                case AuthenticationType.Sql:
+                case AuthenticationType.SqlServerAuthentication:
                     {
                         sb.IntegratedSecurity = false;
                         sb.UserID = userName;

@@ -205,17 +205,17 @@ namespace ExamJet.Data.Data
 
                 // Only per-test access code authorization keeps codes. Any other mode deletes all
                 // codes of the test, including any just generated above.
-                if (test.TestAuthorizationType != TestAuthorizationType.per_test_access_code)
+                if (test.TestAuthorizationType != TestAuthorizationType.GenerateAccessCodes)
                 {
                     context.TestAccessCodes.Where(c => c.Test.Id == test.Id).ToList().ForEach(c => context.TestAccessCodes.Remove(c));
                 }
 
-                if (test.TestAuthorizationType == TestAuthorizationType.per_group_password)
+                if (test.TestAuthorizationType == TestAuthorizationType.SetPassword)
                 {
                     // When the test stays on per-group password and no new password is supplied,
                     // the stored hash is carried over. Otherwise SetValues below would overwrite
                     // it with null.
-                    if ((testFromDb.TestAuthorizationType == TestAuthorizationType.per_group_password) && (test.TestPassword == null))
+                    if ((testFromDb.TestAuthorizationType == TestAuthorizationType.SetPassword) && (test.TestPassword == null))
                         test.TestPassword = testFromDb.TestPassword;
                 }
 
@@ -301,19 +301,19 @@ namespace ExamJet.Data.Data
                     var testAvailability = resultPre[i].TestAvailability;
                     switch (testAvailability)
                     {
-                        case TestAvailability.available_until_date:
+                        case TestAvailability.AvailableNowUntil:
                             if (DateTime.Now > resultPre[i].TestAvailableUntil)
                                 resultPre.Remove(resultPre[i]);
                             break;
-                        case TestAvailability.available_from_date_to_date:
+                        case TestAvailability.AvailableFromUntil:
                             // Both bounds are exclusive. A test whose start time equals now is not
                             // yet listed.
                             if (!(resultPre[i].TestAvailableFrom < DateTime.Now && resultPre[i].TestAvailableUntil > DateTime.Now))
                                 resultPre.Remove(resultPre[i]);
                             break;
-                        case TestAvailability.always_available:
+                        case TestAvailability.AvailableNow:
                             break;
-                        case TestAvailability.not_available:
+                        case TestAvailability.HideNow:
                             resultPre.Remove(resultPre[i]);
                             break;
                     }
@@ -374,17 +374,17 @@ namespace ExamJet.Data.Data
 
                 switch (test.TestAvailability)
                 {
-                    case TestAvailability.available_until_date:
+                    case TestAvailability.AvailableNowUntil:
                         if (DateTime.Now > test.TestAvailableUntil)
                             throw new EntityNotFoundException("Test not found.");
                         break;
-                    case TestAvailability.available_from_date_to_date:
+                    case TestAvailability.AvailableFromUntil:
                         if (!((test.TestAvailableFrom < DateTime.Now) && (test.TestAvailableUntil > DateTime.Now)))
                             throw new EntityNotFoundException("Test not found.");
                         break;
-                    case TestAvailability.always_available:
+                    case TestAvailability.AvailableNow:
                         break;
-                    case TestAvailability.not_available:
+                    case TestAvailability.HideNow:
                         throw new EntityNotFoundException("Test not found.");
                 }
 
@@ -457,17 +457,17 @@ namespace ExamJet.Data.Data
 
                 switch (test.TestAvailability)
                 {
-                    case TestAvailability.available_until_date:
+                    case TestAvailability.AvailableNowUntil:
                         if (DateTime.Now > test.TestAvailableUntil)
                             throw new EntityNotFoundException("Test not found.");
                         break;
-                    case TestAvailability.available_from_date_to_date:
+                    case TestAvailability.AvailableFromUntil:
                         if (!((test.TestAvailableFrom < DateTime.Now) && (test.TestAvailableUntil > DateTime.Now)))
                             throw new EntityNotFoundException("Test not found.");
                         break;
-                    case TestAvailability.always_available:
+                    case TestAvailability.AvailableNow:
                         break;
-                    case TestAvailability.not_available:
+                    case TestAvailability.HideNow:
                         throw new EntityNotFoundException("Test not found.");
                 }
                 result.Questions = GetQuestionsForTest(result);
@@ -496,7 +496,7 @@ namespace ExamJet.Data.Data
                         foreach (var answer in question.Answers.OrderBy(c => c.OrderNo))
                         {
                             var answerData = new TestAnswerDataDTO { Answer = answer };
-                            if (question.QuestionTypeEnum == QuestionTypes.match)
+                            if (question.QuestionTypeEnum == QuestionTypes.MatchingChooseFromDropDown)
                             {
                                 answerData.MatchAnswers = new System.Collections.Generic.List<Answer>();
                                 answerData.MatchAnswers = GetQuestionMatchValues(question.Id);
@@ -508,9 +508,9 @@ namespace ExamJet.Data.Data
                 }
                 // Questions are shuffled after all banks are merged, so questions from different
                 // banks can interleave.
-                if (testData.Test.ShuffleQuestions == ShuffleQuestions.shuffle)
+                if (testData.Test.ShuffleQuestions == ShuffleQuestions.ShuffleAllQuestions)
                     DataHelpers.Shuffle(questions);
-                if (testData.Test.ShuffleAnswers == ShuffleAnswers.shuffle)
+                if (testData.Test.ShuffleAnswers == ShuffleAnswers.ShuffleAnswers)
                 {
                      foreach (var question in questions)
                     {

@@ -67,7 +67,7 @@ namespace ExamJet.Data.Tools
                 dbSettings.AuthenticationType = (int)databaseSettings.AuthenticationType;
                 dbSettings.DatabaseName = Cryptography.EncryptStringAES(Cryptography.EncryptStringAES(databaseSettings.DatabaseName));
                 // A value of 1 is compared here, while the reader tests
-                // AuthenticationType.SqlAuthentication. Credentials are saved only when these two
+                // AuthenticationType.SqlServerAuthentication. Credentials are saved only when these two
                 // agree.
                 if (dbSettings.AuthenticationType == 1)
                 {
@@ -113,7 +113,7 @@ namespace ExamJet.Data.Tools
                     databaseSettings.ServerName = Cryptography.DecryptStringAES(Cryptography.DecryptStringAES(dbSettings.ServerName));
                     databaseSettings.AuthenticationType = (AuthenticationType)dbSettings.AuthenticationType;
                     databaseSettings.DatabaseName = Cryptography.DecryptStringAES(Cryptography.DecryptStringAES(dbSettings.DatabaseName));
-                    if (databaseSettings.AuthenticationType == AuthenticationType.SqlAuthentication)
+                    if (databaseSettings.AuthenticationType == AuthenticationType.SqlServerAuthentication)
                     {
                         databaseSettings.UserName = Cryptography.DecryptStringAES(Cryptography.DecryptStringAES(dbSettings.UserName));
                         databaseSettings.Password = Cryptography.DecryptStringAES(Cryptography.DecryptStringAES(dbSettings.Password));
@@ -195,7 +195,7 @@ namespace ExamJet.Data.Tools
                     case AuthenticationType.WindowsAuthentication:
                         sqlBuilder.IntegratedSecurity = true;
                         break;
-                    case AuthenticationType.SqlAuthentication:
+                    case AuthenticationType.SqlServerAuthentication:
                         sqlBuilder.IntegratedSecurity = false;
                         // Only the user name is required. An empty password is accepted and passed
                         // through.
@@ -472,11 +472,11 @@ namespace ExamJet.Data.Tools
                 CreateDate = DateTime.Now,
                 QuestionBanks = new List<TestQuestionBank>(),
                 StudentGroups = new List<TestStudentGroup>(),
-                TestTimeLimitType = TestTimeLimit.NoLimit,
+                TestTimeLimitType = TestTimeLimit.NoTimeLimit,
                 AttemptLimit = 10,
-                GradeBy = TestGradeBy.Percentage,
-                TestAvailability = TestAvailability.ItemBased,
-                TestAuthorizationType = TestAuthorizationType.PublicTest,
+                GradeBy = TestGradeBy.HighestScore,
+                TestAvailability = TestAvailability.AvailableNow,
+                TestAuthorizationType = TestAuthorizationType.AnonymousTesting,
                 NumberOfQuestions = 40,
                 ShowTestResults = true,
                 SaveTestResults = true,

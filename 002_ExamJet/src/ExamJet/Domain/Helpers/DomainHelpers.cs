@@ -7,13 +7,13 @@ namespace ExamJet.Domain.Helpers
     /// <summary>
     /// Reflection helpers that read the label attributes placed on enum members.
     /// </summary>
-    public class DomainHelpers
+    public static class DomainHelpers
     {
         /// <summary>
         /// Returns null when the member has no StringValue. A value that is not a declared member,
         /// such as a cast int, gives a null field and throws.
         /// </summary>
-        public static string GetStringValue(Enum value)
+        public static string GetStringValue(this Enum value)
         {
             string output = null;
             var type = value.GetType();
@@ -74,7 +74,7 @@ namespace ExamJet.Domain.Helpers
         /// <summary>
         /// Returns 0 when the member has no OrderNo attribute.
         /// </summary>
-        public static int GetOrderNoValue(Enum value)
+        public static int GetOrderNoValue(this Enum value)
         {
             var output = 0;
             var type = value.GetType();

@@ -37,4 +37,22 @@ namespace ExamJet.Domain.Shared.Enumerations
             get { return _value; }
         }
     }
+
+    /// <summary>
+    /// Display label of an enum member; read by DomainHelpers.GetStringValue.
+    /// </summary>
+    public class StringValue : Attribute
+    {
+        readonly string _value;
+
+        public StringValue(string value)
+        {
+            _value = value;
+        }
+
+        public string Value
+        {
+            get { return _value; }
+        }
+    }
 }

@@ -57,7 +57,7 @@ namespace ExamJet.Windows.UI.Components.Tester {
                         ans.OrderNoMarkedAsCorrect = ans.Answer.OrderNo;
                     }
                     break;
-                case QuestionTypes.MatchingSelect:
+                case QuestionTypes.MatchingChooseFromDropDown:
                     foreach (var ans in question.Answers) {
                         ans.MatchValueMarkedAsCorrect = 0;
                     }
@@ -110,7 +110,7 @@ namespace ExamJet.Windows.UI.Components.Tester {
                         Answers.Add(ans);
                         break;
                     }
-                case QuestionTypes.MatchingSequence: {
+                case QuestionTypes.MatchingDragAndDrop: {
                         var ans = new TesterMatchingDragAndDrop() {
                             Dock = DockStyle.Top,
                             OrderNo = AnswerLastOrderNo() + 1
@@ -118,7 +118,7 @@ namespace ExamJet.Windows.UI.Components.Tester {
                         Answers.Add(ans);
                         break;
                     }
-                case QuestionTypes.MatchingSelect: {
+                case QuestionTypes.MatchingChooseFromDropDown: {
                         var ans = new TesterMatchingChooseFromDropDown() {
                             Dock = DockStyle.Top,
                             OrderNo = AnswerLastOrderNo() + 1
@@ -227,13 +227,13 @@ namespace ExamJet.Windows.UI.Components.Tester {
                             .Select(c => ((TesterSequence)c).AnsweredOrderNo)
                             .Concat(new[] { 0 })
                             .Max();
-                case QuestionTypes.MatchingSequence:
+                case QuestionTypes.MatchingDragAndDrop:
                     return
                         Answers.Cast<object>()
                             .Select(c => ((TesterMatchingDragAndDrop)c).OrderNo)
                             .Concat(new[] { 0 })
                             .Max();
-                case QuestionTypes.MatchingSelect:
+                case QuestionTypes.MatchingChooseFromDropDown:
                     return
                         Answers.Cast<object>()
                             .Select(c => ((TesterMatchingChooseFromDropDown)c).OrderNo)
@@ -281,7 +281,7 @@ namespace ExamJet.Windows.UI.Components.Tester {
                         ans.MoveDownEnabled = ans.AnsweredOrderNo != AnswerLastOrderNo();
                     }
                     break;
-                case QuestionTypes.MatchingSequence:
+                case QuestionTypes.MatchingDragAndDrop:
                     var mdAns = ControlsInTabOrder(scrollableAnswers).Cast<TesterMatchingDragAndDrop>().ToList();
                     scrollableAnswers.Controls.Clear();
                     mdAns.Reverse();
@@ -292,7 +292,7 @@ namespace ExamJet.Windows.UI.Components.Tester {
                         scrollableAnswers.Controls.Add(ans);
                     }
                     break;
-                case QuestionTypes.MatchingSelect:
+                case QuestionTypes.MatchingChooseFromDropDown:
                     var msCAns = ControlsInTabOrder(scrollableAnswers).Cast<TesterMatchingChooseFromDropDown>().ToList();
                     scrollableAnswers.Controls.Clear();
                     msCAns.Reverse();
@@ -325,11 +325,11 @@ namespace ExamJet.Windows.UI.Components.Tester {
                 case QuestionTypes.TrueFalse:
                     var sCAns = scrollableAnswers.Controls.Cast<object>().Select(c => (TesterMultipleChoice)c).ToList();
                     if (!sCAns.Where(c => c.MarkedAsCorrect).Any()) {
-                        return AnswerValidationTypes.NoMarkedAnswers;
+                        return AnswerValidationTypes.CorrectAnswerIsNotSelected;
                     }
                     break;
             }
-            return AnswerValidationTypes.Success;
+            return AnswerValidationTypes.Valid;
         }
 
         #region Component Designer generated code

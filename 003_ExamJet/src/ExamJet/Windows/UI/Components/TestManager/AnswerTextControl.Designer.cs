@@ -1,4 +1,4 @@
-namespace TalroVan.Windows.UI.Components.TestManager
+namespace ExamJet.Windows.UI.Components.TestManager
 {
     partial class AnswerTextControl
     {

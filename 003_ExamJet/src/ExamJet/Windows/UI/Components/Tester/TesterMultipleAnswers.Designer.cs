@@ -1,4 +1,4 @@
-namespace TalroVan.Windows.UI.Components.Tester
+namespace ExamJet.Windows.UI.Components.Tester
 {
     partial class TesterMultipleAnswers
     {

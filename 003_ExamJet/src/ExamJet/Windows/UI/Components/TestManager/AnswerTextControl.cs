@@ -3,12 +3,12 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;
-using TalroVan.Core.Helpers;
-using TalroVan.Domain.TalroVan.Quiz;
-using TalroVan.Domain.Shared.Enumerations;
-using TalroVan.Windows.Properties;
+using ExamJet.Core.Helpers;
+using ExamJet.Domain.ExamJet.Quiz;
+using ExamJet.Domain.Shared.Enumerations;
+using ExamJet.Windows.Properties;
 
-namespace TalroVan.Windows.UI.Components.TestManager
+namespace ExamJet.Windows.UI.Components.TestManager
 {
     public partial class AnswerTextControl : UserControl
     {
@@ -120,10 +120,10 @@ namespace TalroVan.Windows.UI.Components.TestManager
         /// </summary>
         public NumericAnswerTypes NumericAnswerType
         {
-            get { return radioNumericAnswerAny.Checked == true ? NumericAnswerTypes.Any : NumericAnswerTypes.All; }
+            get { return radioNumericAnswerAny.Checked == true ? NumericAnswerTypes.CorrectIsAnyValue : NumericAnswerTypes.CorrectAreAllValues; }
             set
             {
-                if (value == NumericAnswerTypes.Any)
+                if (value == NumericAnswerTypes.CorrectIsAnyValue)
                     radioNumericAnswerAny.Checked = true;
                 else
                     radioNumericAnswerAll.Checked = true;
@@ -231,7 +231,7 @@ namespace TalroVan.Windows.UI.Components.TestManager
                     case QuestionTypes.Essay:
                         break;
                     
-                    case QuestionTypes.Matching:
+                    case QuestionTypes.MatchingDragAndDrop:
                         break;
                     
                     default:
@@ -346,7 +346,7 @@ namespace TalroVan.Windows.UI.Components.TestManager
                     break;
 
 
-                case QuestionTypes.Matching:
+                case QuestionTypes.MatchingDragAndDrop:
                     var matching1 = new MatchingDragAndDrop
                     {
                         Dock = DockStyle.Top,
@@ -482,7 +482,7 @@ namespace TalroVan.Windows.UI.Components.TestManager
                     }
                     break;
 
-                case QuestionTypes.Matching:
+                case QuestionTypes.MatchingDragAndDrop:
                     while (!(sendControl is MatchingDragAndDrop))
                     {
                         sendControl = sendControl.Parent;
@@ -547,7 +547,7 @@ namespace TalroVan.Windows.UI.Components.TestManager
                     }
                     break;
 
-                case QuestionTypes.Matching:
+                case QuestionTypes.MatchingDragAndDrop:
                     if (Question != null && ((MatchingDragAndDrop)sendControl).AnswerObject != null)
                     {
                         var answer = Question.Answers.FirstOrDefault(a => a.Id == ((MatchingDragAndDrop)sendControl).AnswerObject.Id);
@@ -637,7 +637,7 @@ namespace TalroVan.Windows.UI.Components.TestManager
                         }
                         break;
 
-                    case QuestionTypes.Matching:
+                    case QuestionTypes.MatchingDragAndDrop:
                         if (((MatchingDragAndDrop)control).OrderNo == newOrderNo)
                         {
                             newParent = (MatchingDragAndDrop)control;
@@ -704,7 +704,7 @@ namespace TalroVan.Windows.UI.Components.TestManager
                         answer.TabIndex = ((Sequence)answer).OrderNo - 1;
                         break;
 
-                    case QuestionTypes.Matching:
+                    case QuestionTypes.MatchingDragAndDrop:
                         ((MatchingDragAndDrop)newParent).OrderNo = ((MatchingDragAndDrop)answer).OrderNo;
                         ((MatchingDragAndDrop)answer).OrderNo = newOrderNo;
                         scrollableAnswers.Controls.SetChildIndex(newParent, ((MatchingDragAndDrop)newParent).OrderNo - 1);
@@ -825,7 +825,7 @@ namespace TalroVan.Windows.UI.Components.TestManager
                     ChangeOrderNo(currentControl, ((Sequence)currentControl).OrderNo + 1);
                     break;
 
-                case QuestionTypes.Matching:
+                case QuestionTypes.MatchingDragAndDrop:
                     while (!(currentControl is MatchingDragAndDrop))
                     {
                         currentControl = currentControl.Parent;
@@ -898,7 +898,7 @@ namespace TalroVan.Windows.UI.Components.TestManager
                     ChangeOrderNo(currentControl, ((Sequence)currentControl).OrderNo - 1);
                     break;
 
-                case QuestionTypes.Matching:
+                case QuestionTypes.MatchingDragAndDrop:
                     while (!(currentControl is MatchingDragAndDrop))
                     {
                         currentControl = currentControl.Parent;
@@ -974,7 +974,7 @@ namespace TalroVan.Windows.UI.Components.TestManager
                 case QuestionTypes.Sequence:
                     return scrollableAnswers.Controls.Cast<object>().Select(c => ((Sequence)c).OrderNo).Concat(new[] { 0 }).Max();
 
-                case QuestionTypes.Matching:
+                case QuestionTypes.MatchingDragAndDrop:
                     return scrollableAnswers.Controls.Cast<object>().Select(c => ((MatchingDragAndDrop)c).OrderNo).Concat(new[] { 0 }).Max();
 
                 case QuestionTypes.MatchingChooseFromDropDown:
@@ -1080,7 +1080,7 @@ namespace TalroVan.Windows.UI.Components.TestManager
                     }
                     break;
 
-                case QuestionTypes.Matching:
+                case QuestionTypes.MatchingDragAndDrop:
 
                     var controls4 = ControlsInTabOrder(scrollableAnswers).Cast<MatchingDragAndDrop>().ToList();
                     scrollableAnswers.Controls.Clear();
@@ -1202,13 +1202,13 @@ namespace TalroVan.Windows.UI.Components.TestManager
                 case QuestionTypes.TrueFalse:
                     if (!scrollableAnswers.Controls.Cast<object>().Select(c => (MultipleChoice)c).Where(c => c.IsCorrect == true).Any())
                     {
-                        return AnswerValidationTypes.NoCorrectAnswer;
+                        return AnswerValidationTypes.CorrectAnswerIsNotSelected;
                     }
                     break;
                 case QuestionTypes.MultipleAnswers:
                     if (!scrollableAnswers.Controls.Cast<object>().Select(c => (MultipleAnswers)c).Where(c => c.IsCorrect == true).Any())
                     {
-                        return AnswerValidationTypes.NoCorrectAnswer;
+                        return AnswerValidationTypes.CorrectAnswerIsNotSelected;
                     }
                     break;
             }
@@ -1219,57 +1219,57 @@ namespace TalroVan.Windows.UI.Components.TestManager
                 case QuestionTypes.TrueFalse:
                     if (scrollableAnswers.Controls.Cast<object>().Select(c => (MultipleChoice)c).Where(c => c.SimpleText.Trim() == string.Empty).Any())
                     {
-                        return AnswerValidationTypes.EmptyAnswers;
+                        return AnswerValidationTypes.AnswerTextIsEmpty;
                     }
                     break;
 
                 case QuestionTypes.MultipleAnswers:
                     if (scrollableAnswers.Controls.Cast<object>().Select(c => (MultipleAnswers)c).Where(c => c.SimpleText.Trim() == string.Empty).Any())
                     {
-                        return AnswerValidationTypes.EmptyAnswers;
+                        return AnswerValidationTypes.AnswerTextIsEmpty;
                     }
                     break;
 
                 case QuestionTypes.Sequence:
                     if (scrollableAnswers.Controls.Cast<object>().Select(c => (Sequence)c).Where(c => c.SimpleText.Trim() == string.Empty).Any())
                     {
-                        return AnswerValidationTypes.EmptyAnswers;
+                        return AnswerValidationTypes.AnswerTextIsEmpty;
                     }
                     break;
 
-                case QuestionTypes.Matching:
+                case QuestionTypes.MatchingDragAndDrop:
                     if (scrollableAnswers.Controls.Cast<object>().Select(c => (MatchingDragAndDrop)c).Where(c => c.SimpleText.Trim() == string.Empty).Any())
                     {
-                        return AnswerValidationTypes.EmptyAnswers;
+                        return AnswerValidationTypes.AnswerTextIsEmpty;
                     }
                     if (scrollableAnswers.Controls.Cast<object>().Select(c => (MatchingDragAndDrop)c).Where(c => c.SimpleTextMatch.Trim() == string.Empty).Any())
                     {
-                        return AnswerValidationTypes.EmptyAnswersMatch;
+                        return AnswerValidationTypes.AnswerTextMatchIsEmpty;
                     }
                     break;
 
                 case QuestionTypes.MatchingChooseFromDropDown:
                     if (scrollableAnswers.Controls.Cast<object>().Select(c => (MatchingChooseFromDropDown)c).Where(c => c.SimpleText.Trim() == string.Empty).Any())
                     {
-                        return AnswerValidationTypes.EmptyAnswers;
+                        return AnswerValidationTypes.AnswerTextIsEmpty;
                     }
                     // Drop-down matching checks AnswerTextMatch, while drag-and-drop matching
                     // checks SimpleTextMatch.
                     if (scrollableAnswers.Controls.Cast<object>().Select(c => (MatchingChooseFromDropDown)c).Where(c => c.AnswerTextMatch.Trim() == string.Empty).Any())
                     {
-                        return AnswerValidationTypes.EmptyAnswersMatch;
+                        return AnswerValidationTypes.AnswerTextMatchIsEmpty;
                     }
                     break;
 
                 case QuestionTypes.FillInTheBlank:
                     if (scrollableAnswers.Controls.Cast<object>().Select(c => (FillInTheBlank)c).Where(c => c.AnswerText.Trim() == string.Empty).Any())
                     {
-                        return AnswerValidationTypes.EmptyAnswers;
+                        return AnswerValidationTypes.AnswerTextIsEmpty;
                     }
                     break;
             }
 
-            return AnswerValidationTypes.Validated;
+            return AnswerValidationTypes.Valid;
         }
     }
 }

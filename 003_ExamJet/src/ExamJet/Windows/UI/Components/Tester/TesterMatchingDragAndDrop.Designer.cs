@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using System.Drawing;
 using System;
-namespace TalroVan.Windows.UI.Components.Tester
+namespace ExamJet.Windows.UI.Components.Tester
 {
     partial class TesterMatchingDragAndDrop
     {

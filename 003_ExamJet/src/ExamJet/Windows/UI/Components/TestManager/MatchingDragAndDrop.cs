@@ -1,7 +1,7 @@
-namespace TalroVan.Windows.UI.Components.TestManager
+namespace ExamJet.Windows.UI.Components.TestManager
 {
-    using TalroVan.Domain.TalroVan.Quiz;
-    using TalroVan.Domain.Helpers;
+    using ExamJet.Domain.ExamJet.Quiz;
+    using ExamJet.Domain.Helpers;
     using DevExpress.XtraEditors;
     using System.ComponentModel;
     using System.Windows.Forms;

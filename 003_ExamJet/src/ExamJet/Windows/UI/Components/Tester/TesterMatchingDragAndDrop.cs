@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using TalroVan.Domain.TalroVan.Quiz;
+using ExamJet.Domain.ExamJet.Quiz;
 
-namespace TalroVan.Windows.UI.Components.Tester
+namespace ExamJet.Windows.UI.Components.Tester
 {
     [ToolboxItem(false)]
     public partial class TesterMatchingDragAndDrop : UserControl

@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TalroVan.Domain.TalroVan.Quiz;
-using TalroVan.Domain.Helpers;
+using ExamJet.Domain.ExamJet.Quiz;
+using ExamJet.Domain.Helpers;
 
-namespace TalroVan.Windows.UI.Components.TestManager
+namespace ExamJet.Windows.UI.Components.TestManager
 {
     [ToolboxItem(false)]
     public partial class Sequence : UserControl

@@ -6,9 +6,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Internal.PrintLayout;
-using TalroVan.Domain.TalroVan.Quiz;
+using ExamJet.Domain.ExamJet.Quiz;
 
-namespace TalroVan.Windows.UI.Components.Tester
+namespace ExamJet.Windows.UI.Components.Tester
 {
     [ToolboxItem(false)]
     public partial class TesterMultipleAnswers : UserControl

@@ -1,42 +1,36 @@
-namespace TalroVan.Windows.UI.Components.TestManager
+namespace ExamJet.Windows.UI.Components.TestManager
 {
-    partial class MatchingDragAndDrop
+    partial class Sequence
     {
-        private System.ComponentModel.IContainer components;
-        private DevExpress.Utils.ImageCollection images16;
-        private DevExpress.XtraEditors.PanelControl panelUpDown;
-        private DevExpress.XtraEditors.SimpleButton buttonDown;
-        private DevExpress.XtraEditors.SimpleButton buttonUp;
-        private DevExpress.XtraEditors.PanelControl panelAddDelete;
-        private DevExpress.XtraEditors.SimpleButton buttonDelete;
-        private DevExpress.XtraEditors.SimpleButton buttonAdd;
-        private DevExpress.XtraEditors.PanelControl panelControl1;
-        private DevExpress.XtraEditors.PanelControl panelAnswerText;
-        private DevExpress.XtraEditors.PanelControl panelAddDeleteUpDownDelimiter;
-        private DevExpress.XtraEditors.PanelControl panelTextAddDeleteDelimiter;
-        private DevExpress.XtraEditors.PanelControl panelAnswerMatch;
-        private DevExpress.XtraRichEdit.RichEditControl textMatch;
-        private DevExpress.XtraRichEdit.RichEditControl textAdvanced;
-        private DevExpress.XtraEditors.PanelControl panelControl2;
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
 
-        /// <summary>
+        /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
                 components.Dispose();
             }
-
             base.Dispose(disposing);
         }
 
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MatchingDragAndDrop));
-            this.images16 = new DevExpress.Utils.ImageCollection(this.components);
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Sequence));
+            this.textAdvanced = new DevExpress.XtraRichEdit.RichEditControl();
+            this.images16 = new DevExpress.Utils.ImageCollection();
             this.panelAddDelete = new DevExpress.XtraEditors.PanelControl();
             this.buttonDelete = new DevExpress.XtraEditors.SimpleButton();
             this.buttonAdd = new DevExpress.XtraEditors.SimpleButton();
@@ -44,11 +38,8 @@ namespace TalroVan.Windows.UI.Components.TestManager
             this.buttonDown = new DevExpress.XtraEditors.SimpleButton();
             this.buttonUp = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
-            this.panelAnswerText = new DevExpress.XtraEditors.PanelControl();
-            this.textAdvanced = new DevExpress.XtraRichEdit.RichEditControl();
-            this.panelAnswerMatch = new DevExpress.XtraEditors.PanelControl();
-            this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
-            this.textMatch = new DevExpress.XtraRichEdit.RichEditControl();
+            this.textOrderNo = new DevExpress.XtraEditors.LabelControl();
+            this.panelAdvancedText = new DevExpress.XtraEditors.PanelControl();
             this.panelAddDeleteUpDownDelimiter = new DevExpress.XtraEditors.PanelControl();
             this.panelTextAddDeleteDelimiter = new DevExpress.XtraEditors.PanelControl();
             ((System.ComponentModel.ISupportInitialize)(this.images16)).BeginInit();
@@ -57,15 +48,31 @@ namespace TalroVan.Windows.UI.Components.TestManager
             ((System.ComponentModel.ISupportInitialize)(this.panelUpDown)).BeginInit();
             this.panelUpDown.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.panelAnswerText)).BeginInit();
-            this.panelAnswerText.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.panelAnswerMatch)).BeginInit();
-            this.panelAnswerMatch.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).BeginInit();
-            this.panelControl2.SuspendLayout();
+            this.panelControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelAdvancedText)).BeginInit();
+            this.panelAdvancedText.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelAddDeleteUpDownDelimiter)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelTextAddDeleteDelimiter)).BeginInit();
             this.SuspendLayout();
+            // 
+            // textAdvanced
+            // 
+            this.textAdvanced.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Simple;
+            this.textAdvanced.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textAdvanced.Location = new System.Drawing.Point(7, 7);
+            this.textAdvanced.Name = "textAdvanced";
+            this.textAdvanced.Options.Behavior.Open = DevExpress.XtraRichEdit.DocumentCapability.Hidden;
+            this.textAdvanced.Options.Behavior.Printing = DevExpress.XtraRichEdit.DocumentCapability.Hidden;
+            this.textAdvanced.Options.Behavior.Save = DevExpress.XtraRichEdit.DocumentCapability.Hidden;
+            this.textAdvanced.Options.Behavior.SaveAs = DevExpress.XtraRichEdit.DocumentCapability.Hidden;
+            this.textAdvanced.Options.Behavior.Zooming = DevExpress.XtraRichEdit.DocumentCapability.Hidden;
+            this.textAdvanced.Options.Fields.UseCurrentCultureDateTimeFormat = false;
+            this.textAdvanced.Options.MailMerge.KeepLastParagraph = false;
+            this.textAdvanced.Size = new System.Drawing.Size(670, 32);
+            this.textAdvanced.TabIndex = 0;
+            this.textAdvanced.TextChanged += new System.EventHandler(this.textAdvanced_TextChanged);
+            this.textAdvanced.Enter += new System.EventHandler(this.textAdvanced_Enter);
+            this.textAdvanced.Leave += new System.EventHandler(this.textAdvanced_Leave);
             // 
             // images16
             // 
@@ -84,7 +91,7 @@ namespace TalroVan.Windows.UI.Components.TestManager
             this.panelAddDelete.Location = new System.Drawing.Point(727, 2);
             this.panelAddDelete.Name = "panelAddDelete";
             this.panelAddDelete.Size = new System.Drawing.Size(63, 46);
-            this.panelAddDelete.TabIndex = 9;
+            this.panelAddDelete.TabIndex = 4;
             // 
             // buttonDelete
             // 
@@ -143,75 +150,33 @@ namespace TalroVan.Windows.UI.Components.TestManager
             // panelControl1
             // 
             this.panelControl1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelControl1.Controls.Add(this.textOrderNo);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Left;
             this.panelControl1.Location = new System.Drawing.Point(0, 2);
             this.panelControl1.Name = "panelControl1";
-            this.panelControl1.Size = new System.Drawing.Size(25, 46);
-            this.panelControl1.TabIndex = 12;
-            this.panelControl1.Visible = false;
+            this.panelControl1.Size = new System.Drawing.Size(39, 46);
+            this.panelControl1.TabIndex = 0;
             // 
-            // panelAnswerText
+            // textOrderNo
             // 
-            this.panelAnswerText.Controls.Add(this.textAdvanced);
-            this.panelAnswerText.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panelAnswerText.Location = new System.Drawing.Point(25, 2);
-            this.panelAnswerText.Name = "panelAnswerText";
-            this.panelAnswerText.Padding = new System.Windows.Forms.Padding(5);
-            this.panelAnswerText.Size = new System.Drawing.Size(366, 46);
-            this.panelAnswerText.TabIndex = 0;
+            this.textOrderNo.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.textOrderNo.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.textOrderNo.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.textOrderNo.Location = new System.Drawing.Point(3, 13);
+            this.textOrderNo.Name = "textOrderNo";
+            this.textOrderNo.Size = new System.Drawing.Size(32, 19);
+            this.textOrderNo.TabIndex = 0;
+            this.textOrderNo.Text = "1";
             // 
-            // textAdvanced
+            // panelAdvancedText
             // 
-            this.textAdvanced.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Simple;
-            this.textAdvanced.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.textAdvanced.Location = new System.Drawing.Point(7, 7);
-            this.textAdvanced.Name = "textAdvanced";
-            this.textAdvanced.Options.Behavior.Open = DevExpress.XtraRichEdit.DocumentCapability.Disabled;
-            this.textAdvanced.Options.Behavior.Printing = DevExpress.XtraRichEdit.DocumentCapability.Disabled;
-            this.textAdvanced.Options.Behavior.Save = DevExpress.XtraRichEdit.DocumentCapability.Disabled;
-            this.textAdvanced.Options.Behavior.SaveAs = DevExpress.XtraRichEdit.DocumentCapability.Disabled;
-            this.textAdvanced.Options.Behavior.Zooming = DevExpress.XtraRichEdit.DocumentCapability.Disabled;
-            this.textAdvanced.Size = new System.Drawing.Size(352, 32);
-            this.textAdvanced.TabIndex = 0;
-            this.textAdvanced.Enter += new System.EventHandler(this.textAdvanced_Enter);
-            this.textAdvanced.Leave += new System.EventHandler(this.textAdvanced_Leave);
-            // 
-            // panelAnswerMatch
-            // 
-            this.panelAnswerMatch.Controls.Add(this.panelControl2);
-            this.panelAnswerMatch.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelAnswerMatch.Location = new System.Drawing.Point(391, 2);
-            this.panelAnswerMatch.Name = "panelAnswerMatch";
-            this.panelAnswerMatch.Padding = new System.Windows.Forms.Padding(4);
-            this.panelAnswerMatch.Size = new System.Drawing.Size(332, 46);
-            this.panelAnswerMatch.TabIndex = 1;
-            // 
-            // panelControl2
-            // 
-            this.panelControl2.Controls.Add(this.textMatch);
-            this.panelControl2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelControl2.Location = new System.Drawing.Point(6, 6);
-            this.panelControl2.LookAndFeel.SkinName = "DevExpress Dark Style";
-            this.panelControl2.LookAndFeel.UseDefaultLookAndFeel = false;
-            this.panelControl2.Name = "panelControl2";
-            this.panelControl2.Size = new System.Drawing.Size(320, 34);
-            this.panelControl2.TabIndex = 1;
-            // 
-            // textMatch
-            // 
-            this.textMatch.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Simple;
-            this.textMatch.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.textMatch.Location = new System.Drawing.Point(2, 2);
-            this.textMatch.Name = "textMatch";
-            this.textMatch.Options.Behavior.Open = DevExpress.XtraRichEdit.DocumentCapability.Disabled;
-            this.textMatch.Options.Behavior.Printing = DevExpress.XtraRichEdit.DocumentCapability.Disabled;
-            this.textMatch.Options.Behavior.Save = DevExpress.XtraRichEdit.DocumentCapability.Disabled;
-            this.textMatch.Options.Behavior.SaveAs = DevExpress.XtraRichEdit.DocumentCapability.Disabled;
-            this.textMatch.Options.Behavior.Zooming = DevExpress.XtraRichEdit.DocumentCapability.Disabled;
-            this.textMatch.Size = new System.Drawing.Size(316, 30);
-            this.textMatch.TabIndex = 0;
-            this.textMatch.Enter += new System.EventHandler(this.textMatch_Enter);
-            this.textMatch.Leave += new System.EventHandler(this.textMatch_Leave);
+            this.panelAdvancedText.Controls.Add(this.textAdvanced);
+            this.panelAdvancedText.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelAdvancedText.Location = new System.Drawing.Point(39, 2);
+            this.panelAdvancedText.Name = "panelAdvancedText";
+            this.panelAdvancedText.Padding = new System.Windows.Forms.Padding(5);
+            this.panelAdvancedText.Size = new System.Drawing.Size(684, 46);
+            this.panelAdvancedText.TabIndex = 1;
             // 
             // panelAddDeleteUpDownDelimiter
             // 
@@ -231,36 +196,50 @@ namespace TalroVan.Windows.UI.Components.TestManager
             this.panelTextAddDeleteDelimiter.Size = new System.Drawing.Size(4, 46);
             this.panelTextAddDeleteDelimiter.TabIndex = 2;
             // 
-            // MatchingDragAndDrop
+            // Sequence
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.panelAnswerMatch);
-            this.Controls.Add(this.panelAnswerText);
+            this.Controls.Add(this.panelAdvancedText);
             this.Controls.Add(this.panelTextAddDeleteDelimiter);
             this.Controls.Add(this.panelAddDelete);
             this.Controls.Add(this.panelAddDeleteUpDownDelimiter);
             this.Controls.Add(this.panelUpDown);
             this.Controls.Add(this.panelControl1);
-            this.Name = "MatchingDragAndDrop";
+            this.Name = "Sequence";
             this.Padding = new System.Windows.Forms.Padding(0, 2, 0, 2);
             this.Size = new System.Drawing.Size(859, 50);
-            this.Resize += new System.EventHandler(this.Matching_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.images16)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelAddDelete)).EndInit();
             this.panelAddDelete.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.panelUpDown)).EndInit();
             this.panelUpDown.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.panelAnswerText)).EndInit();
-            this.panelAnswerText.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.panelAnswerMatch)).EndInit();
-            this.panelAnswerMatch.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).EndInit();
-            this.panelControl2.ResumeLayout(false);
+            this.panelControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.panelAdvancedText)).EndInit();
+            this.panelAdvancedText.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.panelAddDeleteUpDownDelimiter)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelTextAddDeleteDelimiter)).EndInit();
             this.ResumeLayout(false);
+
         }
+
+        #endregion
+
+        private DevExpress.XtraRichEdit.RichEditControl textAdvanced;
+        private DevExpress.Utils.ImageCollection images16;
+        private DevExpress.XtraEditors.PanelControl panelUpDown;
+        private DevExpress.XtraEditors.SimpleButton buttonDown;
+        private DevExpress.XtraEditors.SimpleButton buttonUp;
+        private DevExpress.XtraEditors.PanelControl panelAddDelete;
+        private DevExpress.XtraEditors.SimpleButton buttonDelete;
+        private DevExpress.XtraEditors.SimpleButton buttonAdd;
+        private DevExpress.XtraEditors.PanelControl panelControl1;
+        private DevExpress.XtraEditors.LabelControl textOrderNo;
+        private DevExpress.XtraEditors.PanelControl panelAdvancedText;
+        private DevExpress.XtraEditors.PanelControl panelAddDeleteUpDownDelimiter;
+        private DevExpress.XtraEditors.PanelControl panelTextAddDeleteDelimiter;
+
+
     }
 }

@@ -1,0 +1,11 @@
+namespace ExamJet.Core.Enumerations
+{
+    /// <summary>
+    /// Stored as an int in DbSettings.DatabaseConnectionType.
+    /// </summary>
+    public enum DatabaseConnectionType
+    {
+        LocalDb,
+        ExternalDb
+    }
+}
