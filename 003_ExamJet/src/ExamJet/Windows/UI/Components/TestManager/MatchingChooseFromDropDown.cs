@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using DevExpress.XtraBars.TaskDialog;
-using DevExpress.XtraRichEdit.Commands;
 using System;
 using System.ComponentModel;
 using DevExpress.Utils;

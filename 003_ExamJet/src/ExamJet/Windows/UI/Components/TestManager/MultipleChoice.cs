@@ -5,7 +5,6 @@ using ExamJet.Domain;
 using ExamJet.Domain.Helpers;
 using ExamJet.Domain.ExamJet.Quiz;
 using System.ComponentModel;
-using DevExpress.XtraRichEdit.API.Native;
 
 namespace ExamJet.Windows.UI.Components.TestManager {
     /// <summary>

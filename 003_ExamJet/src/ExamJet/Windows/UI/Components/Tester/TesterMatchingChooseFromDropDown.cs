@@ -5,14 +5,10 @@ using System.Drawing.Text;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ExamJet.Domain.ExamJet.Quiz;
 using ExamJet.Windows.Properties;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Internal.PrintLayout;
-using ExamJet.Windows.UI.Common.Grid;
 
 namespace ExamJet.Windows.UI.Components.Tester
 {
