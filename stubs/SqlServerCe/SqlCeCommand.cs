@@ -194,7 +194,9 @@ namespace System.Data.SqlServerCe
                     target.DbType = parameter.DbType;
                 if (parameter.Size > 0)
                     target.Size = parameter.Size;
-                target.Value = parameter.Value ?? DBNull.Value;
+                // SQLite holds no NaN, which SQL Server Compact stores in a float column: it goes in as
+                // the text "NaN", which SqlCeDataReader reads back as NaN.
+                target.Value = parameter.Value is double && double.IsNaN((double)parameter.Value) ? "NaN" : parameter.Value ?? DBNull.Value;
                 _inner.Parameters.Add(target);
             }
             return _inner;

@@ -43,7 +43,7 @@ namespace System.Data.SqlServerCe
         public override string GetDataTypeName(int ordinal) { return _inner.GetDataTypeName(ordinal); }
         public override DateTime GetDateTime(int ordinal) { return _inner.GetDateTime(ordinal); }
         public override decimal GetDecimal(int ordinal) { return _inner.GetDecimal(ordinal); }
-        public override double GetDouble(int ordinal) { return _inner.GetDouble(ordinal); }
+        public override double GetDouble(int ordinal) { return IsNaN(ordinal) ? double.NaN : _inner.GetDouble(ordinal); }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
         public override Type GetFieldType(int ordinal) { return _inner.GetFieldType(ordinal); }
         public override float GetFloat(int ordinal) { return _inner.GetFloat(ordinal); }
@@ -55,7 +55,13 @@ namespace System.Data.SqlServerCe
         public override int GetOrdinal(string name) { return _inner.GetOrdinal(name); }
         public override DataTable GetSchemaTable() { return _inner.GetSchemaTable(); }
         public override string GetString(int ordinal) { return _inner.GetString(ordinal); }
-        public override object GetValue(int ordinal) { return _inner.GetValue(ordinal); }
+        public override object GetValue(int ordinal) { return IsNaN(ordinal) ? double.NaN : _inner.GetValue(ordinal); }
+
+        /// <summary>A NaN that SqlCeCommand stored as text in a float column.</summary>
+        private bool IsNaN(int ordinal)
+        {
+            return _inner.GetDataTypeName(ordinal) == "float" && _inner.GetFieldType(ordinal) == typeof(string) && _inner.GetString(ordinal) == "NaN";
+        }
 
         public override int GetValues(object[] values)
         {

@@ -45,9 +45,9 @@ namespace ExamJet.Data.Data
 
                 if (dateTo.HasValue)
                 {
-                    // The upper bound is that same day at 23:59:59, so takes from earlier in the
-                    // "to" day are included even if the caller passed a time of day.
-                    dTo = new DateTime(dateTo.Value.Year, dateTo.Value.Month, dateTo.Value.Day, 23, 59, 59);
+                    // The upper bound is the last tick of that same day, so every take on the
+                    // "to" day is included even if the caller passed a time of day.
+                    dTo = new DateTime(dateTo.Value.Year, dateTo.Value.Month, dateTo.Value.Day).AddDays(1).AddTicks(-1);
                 }
 
                 ////Selecting only needed fields
@@ -142,7 +142,7 @@ namespace ExamJet.Data.Data
 
                 if (dateTo.HasValue)
                 {
-                    dTo = new DateTime(dateTo.Value.Year, dateTo.Value.Month, dateTo.Value.Day, 23, 59, 59);
+                    dTo = new DateTime(dateTo.Value.Year, dateTo.Value.Month, dateTo.Value.Day).AddDays(1).AddTicks(-1);
                 }
 
                 ////Selecting only needed fields
@@ -290,7 +290,7 @@ namespace ExamJet.Data.Data
 
                 if (dateTo.HasValue)
                 {
-                    dTo = new DateTime(dateTo.Value.Year, dateTo.Value.Month, dateTo.Value.Day, 23, 59, 59);
+                    dTo = new DateTime(dateTo.Value.Year, dateTo.Value.Month, dateTo.Value.Day).AddDays(1).AddTicks(-1);
                 }
 
                 var testResults = context.TestResults.ToList();

@@ -295,7 +295,7 @@ namespace ExamJet.Data.Data
         {
             using (var _context = new ExamJetDb())
             {
-                _context.Testers.Include(c => c.TesterGroup).Where(c => c.TesterGroup.Id == oldTesterGroup.Id).ToList().ForEach(q => q.TesterGroup = newTesterGroup);
+                _context.Testers.Include(c => c.TesterGroup).Where(c => c.TesterGroup.Id == oldTesterGroup.Id).ToList().ForEach(q => q.TesterGroup_Id = newTesterGroup.Id);
 
                 _context.SaveChanges();
             }
