@@ -140,6 +140,9 @@ namespace System.Data.Entity.SqlServerCompact
                     continue;
                 }
                 var line = Quote(property.Name) + " " + property.TypeUsage.EdmType.Name;
+                // SQL Server Compact compares strings case-insensitively by default.
+                if (property.TypeUsage.EdmType.Name == "nvarchar")
+                    line += " COLLATE NOCASE";
                 if (!property.Nullable)
                     line += " NOT NULL";
                 lines.Add(line);

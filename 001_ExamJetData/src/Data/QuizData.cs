@@ -246,7 +246,7 @@ namespace ExamJet.Data.Data
                 // Every question whose category has the old Id is pointed at newCategory, and all
                 // of them are saved in one SaveChanges. If no question matches, nothing changes.
                 context.Questions.Include(c => c.Category).Where(c => c.Category.Id == oldCategory.Id)
-                    .ToList().ForEach(q => q.Category = newCategory);
+                    .ToList().ForEach(q => q.Category_Id = newCategory.Id);
                 context.SaveChanges();
             }
         }

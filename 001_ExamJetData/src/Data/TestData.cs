@@ -184,10 +184,11 @@ namespace ExamJet.Data.Data
                             var sg = new TestStudentGroup { Test = testFromDb, StudentGroup_Id = studentGroup.StudentGroup_Id };
                             testFromDb.StudentGroups.Add(sg);
 
-                            // Every student currently in a newly linked group gets a fresh code.
-                            // Students added to the group later get one only through
-                            // ResetAccessCodes.
+                            // Every student currently in a newly linked group gets a fresh code
+                            // when the test uses access codes. Students added to the group later
+                            // get one only through ResetAccessCodes.
                             var students = context.Students.Where(c => c.Group.Id == studentGroup.StudentGroup_Id).ToList();
+                            if (test.TestAuthorizationType == TestAuthorizationType.GenerateAccessCodes)
                             foreach (var student in students)
                             {
                                 var testAccessCode = new TestAccessCode
@@ -204,7 +205,7 @@ namespace ExamJet.Data.Data
                 }
 
                 // Only per-test access code authorization keeps codes. Any other mode deletes all
-                // codes of the test, including any just generated above.
+                // codes of the test.
                 if (test.TestAuthorizationType != TestAuthorizationType.GenerateAccessCodes)
                 {
                     context.TestAccessCodes.Where(c => c.Test.Id == test.Id).ToList().ForEach(c => context.TestAccessCodes.Remove(c));
@@ -482,7 +483,7 @@ namespace ExamJet.Data.Data
                 var questionBanks = context.TestQuestionBanks.Where(c => c.Test.Id == testData.Test.Id).ToLookup(c => c.QuestionBank_Id);
                 // Loads the question banks linked to this test, with their answers and categories,
                 // then builds one question entry per question in those banks.
-                var questionBanksData = (from qb in context.QuestionBanks.Include(c => c.Questions.Select(a => a.Answers)).Include(c => c.QuestionCategories).OrderBy(c => Guid.NewGuid()).Take(testData.Test.NumberOfQuestions).ToList() where questionBanks.Contains(qb.Id) select qb)
+                var questionBanksData = (from qb in context.QuestionBanks.Include(c => c.Questions.Select(a => a.Answers)).Include(c => c.QuestionCategories).ToList() where questionBanks.Contains(qb.Id) select qb).OrderBy(c => Guid.NewGuid()).Take(testData.Test.NumberOfQuestions)
                              .ToList();
                 var questions = new System.Collections.Generic.List<TestQuestionDataDTO>();
 
