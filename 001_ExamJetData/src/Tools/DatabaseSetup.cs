@@ -79,12 +79,9 @@ namespace ExamJet.Data.Tools
             dbSettings.Save();
         }
 
-        /// <summary>
-        /// Resets a new DbSettings instance rather than DbSettings.Default, and does not call Save.
-        /// </summary>
         public static void ClearDatabaseSettings()
         {
-            var dbSettings = new DbSettings();
+            var dbSettings = DbSettings.Default;
             dbSettings.Reset();
         }
 
