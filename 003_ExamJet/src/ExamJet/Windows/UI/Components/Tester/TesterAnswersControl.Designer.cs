@@ -317,6 +317,7 @@ namespace ExamJet.Windows.UI.Components.Tester {
             foreach (var a in Answers) {
                 a.Dispose();
             }
+            Answers.Clear();
         }
 
         public AnswerValidationTypes ValidateAnswers() {
