@@ -262,17 +262,16 @@ namespace DevExpress.XtraEditors
             foreach (var editorButton in Properties.Buttons)
             {
                 var kind = editorButton;
-                var button = new Button
+                // A Label, not a Button: Mono does not paint a Button placed inside a TextBox.
+                var button = new Label
                 {
                     Tag = kind,
                     Dock = DockStyle.Right,
                     Width = 18,
-                    TabStop = false,
                     Cursor = Cursors.Default,
-                    FlatStyle = FlatStyle.Flat,
+                    TextAlign = ContentAlignment.MiddleCenter,
                     Text = kind.Kind == ButtonPredefines.Delete ? "\u00D7" : kind.Kind == ButtonPredefines.Combo ? "\u25BE" : "\u2026"
                 };
-                button.FlatAppearance.BorderSize = 0;
                 button.Click += (s, e) => PerformClick(kind);
                 Controls.Add(button);
             }

@@ -279,12 +279,14 @@ namespace DevExpress.XtraRichEdit
         /// <summary>
         /// Keeps the per-character extras in step with the text: the changed middle part of the
         /// text takes the extras of the character before it (or the ones the bar set for the caret).
+        /// Text that changed since it was last seen was typed or pasted, so it marks the document modified.
         /// </summary>
         private void SyncExtra()
         {
             var now = base.Text;
             var old = _lastText;
             if (now == old && _extra.Count == now.Length) return;
+            if (now != old) Modified = true;
             var prefix = 0;
             var max = Math.Min(now.Length, old.Length);
             while (prefix < max && now[prefix] == old[prefix]) prefix++;

@@ -392,7 +392,7 @@ namespace ExamJet.Data.Data
                                 PointsEarned = d.PointsEarned,
                                 ScoreEarned = d.ScoreEarned,
                                 CorrectQuestions = d.CorrectQuestions,
-                                Passed = (bool)d.Passed
+                                Passed = d.Passed
                             })
                         .AsEnumerable()
                         .Select(x => new StudentDetailsDTO

@@ -171,9 +171,9 @@ namespace ExamJet.Data.Data
                         if (test.StudentGroups.All(c => c.StudentGroup_Id != testFromDb.StudentGroups[i].StudentGroup_Id))
                         {
                             var sgId = testFromDb.StudentGroups[i].StudentGroup_Id;
-                            // Unlinking a group also removes the access codes of its students.
+                            // Unlinking a group also removes the access codes of its students for this test.
                             // Otherwise they could still start the test.
-                            context.TestAccessCodes.Where(c => c.Student.Group.Id == sgId).ToList().ForEach(c => context.TestAccessCodes.Remove(c));
+                            context.TestAccessCodes.Where(c => c.Student.Group.Id == sgId && c.Test.Id == testFromDb.Id).ToList().ForEach(c => context.TestAccessCodes.Remove(c));
                             context.TestStudentGroups.Remove(testFromDb.StudentGroups[i]);
                         }
                     }

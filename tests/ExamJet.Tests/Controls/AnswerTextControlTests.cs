@@ -237,7 +237,10 @@ namespace ExamJet.Tests.Controls
                 editor.OnAnswerTextChanged += (s, e) => textChanges++;
                 Assert.False(editor.AnswersTextModified);
 
-                Ui.Type(Ui.Field<RichEditControl>(rows[1], "textAdvanced"), 'x');
+                var text = Ui.Field<RichEditControl>(rows[1], "textAdvanced");
+                text.Focus();
+                Application.DoEvents();
+                Ui.Type(text, 'x');
                 Assert.True(editor.AnswersTextModified);
                 Assert.Equal(1, textChanges);
                 Assert.False(editor.AnswersInfoModified);

@@ -110,6 +110,13 @@ namespace ExamJet.Tests.Data
         }
 
         [Fact]
+        public void GetTestDetails_ListsAnUndecidedTakeAsUndecided()
+        {
+            var students = ResultsData.GetTestDetails(jane.Id, true).StudentDetails;
+            Assert.Equal(new bool?[] { null, true }, students.Select(s => s.Passed));
+        }
+
+        [Fact]
         public void GetTestDetails_NamesTheTestWithItsTypeAndNumber()
         {
             var withStudents = ResultsData.GetTestDetails(anna.Id, true);

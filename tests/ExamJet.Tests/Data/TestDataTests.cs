@@ -102,6 +102,21 @@ namespace ExamJet.Tests.Data
         }
 
         [Fact]
+        public void EditTest_UnlinkingAGroupKeepsItsCodesForOtherTests()
+        {
+            TestDatabase.Create();
+            var north = Make.Group("North", "Ann", "Bob");
+            var algebra = Make.Test("Algebra");
+            var geometry = Make.Test("Geometry");
+            Make.Link(algebra, north);
+            Make.Link(geometry, north);
+
+            Make.Link(algebra);
+            Assert.Empty(Make.Codes(algebra.Id));
+            Assert.Equal(2, Make.Codes(geometry.Id).Count);
+        }
+
+        [Fact]
         public void EditTest_SetPasswordKeepsPasswordWhenNoneSent()
         {
             TestDatabase.Create();

@@ -14,6 +14,6 @@ namespace ExamJet.DTO
         public double PointsEarned { get; set; }
         public double ScoreEarned { get; set; }
         public int CorrectQuestions { get; set; }
-        public bool Passed { get; set; }
+        public bool? Passed { get; set; }
     }
 }
