@@ -17,7 +17,7 @@ namespace ExamJet.Tests.Controls
                 var search = new SearchControl();
                 form.Controls.Add(search);
                 form.Show();
-                var prompt = search.Controls.OfType<Label>().Single();
+                var prompt = search.Controls.OfType<Label>().Single(l => !(l.Tag is EditorButton));
                 Assert.True(prompt.Visible);
                 Assert.Equal("Search", prompt.Text);
                 Assert.Equal(Color.Gray, search.ForeColor);
