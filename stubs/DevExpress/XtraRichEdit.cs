@@ -120,7 +120,6 @@ namespace DevExpress.XtraRichEdit
         protected override void OnTextChanged(EventArgs e)
         {
             if (_busy > 0) return;
-            if (base.Text != _lastText) Modified = true;
             SyncExtra();
             base.OnTextChanged(e);
         }
