@@ -40,6 +40,11 @@ namespace DevExpress.XtraBars
             RepositoryItems = new RangeCollection<RepositoryItem>();
         }
 
+        public BarManager(IContainer container) : this()
+        {
+            if (container != null) container.Add(this);
+        }
+
         public RangeCollection<Bar> Bars { get; }
 
         public Collection<BarDockControl> DockControls { get; }
@@ -276,6 +281,11 @@ namespace DevExpress.XtraRichEdit.UI
         public RichEditBarController()
         {
             BarItems = new RichEditBarItemCollection(this);
+        }
+
+        public RichEditBarController(IContainer container) : this()
+        {
+            if (container != null) container.Add(this);
         }
 
         public RichEditBarItemCollection BarItems { get; }

@@ -268,10 +268,10 @@ namespace ExamJet.Data.Data
                 // afterwards, not only this one.
                 ExamJetDb.DatabaseName = databaseName;
                 Database.SetInitializer(new CreateDatabaseIfNotExists<ExamJetDb>());
-                var db = new ExamJetDb();
                 // Database.Create throws if the database already exists, so with the catch below
                 // that case surfaces as an exception rather than as false.
-                db.Database.Create();
+                using (var db = new ExamJetDb())
+                    db.Database.Create();
                 return true;
             }
             catch (Exception ex)
@@ -297,8 +297,8 @@ namespace ExamJet.Data.Data
                 // Replaces the process-wide default connection factory, so later contexts built by
                 // name also resolve to SQL Server Compact files in this directory.
                 Database.DefaultConnectionFactory = new SqlCeConnectionFactory("System.Data.SqlServerCe.4.0", Path.GetDirectoryName(databasePath), sc.ConnectionString);
-                var db = new ExamJetDb();
-                db.Database.Create();
+                using (var db = new ExamJetDb())
+                    db.Database.Create();
                 return true;
             }
             catch (Exception)

@@ -33,9 +33,8 @@ namespace ExamJet.Data.Data
         {
             using (var context = new ExamJetDb())
             {
-                // Needs group.Parent loaded on the passed object; a group with no Parent throws
-                // rather than returning null.
-                return context.StudentGroups.FirstOrDefault(c => c.Id == group.Parent.Id);
+                // Reads the parent's key, so a group with no parent gives null.
+                return context.StudentGroups.FirstOrDefault(c => c.Id == group.Parent_Id);
             }
         }
 
@@ -65,9 +64,7 @@ namespace ExamJet.Data.Data
         {
             using (var context = new ExamJetDb())
             {
-                // Unlike insert, the name is not trimmed here, so a name of only spaces passes
-                // this check.
-                if(group.Name == string.Empty)
+                if(group.Name.Trim() == string.Empty)
                 {
                     throw new EntityIsEmptyException("Student Group name is empty");
                 }
@@ -137,12 +134,11 @@ namespace ExamJet.Data.Data
                 var testsInGroup = context.Tests.Where(c => c.StudentGroups.Any(x => x.StudentGroup_Id == student.Group_Id)).ToList();
                 foreach (var test in testsInGroup)
                 {
-                    // Student.Id is not yet assigned before SaveChanges, so Student_Id here holds
-                    // the unsaved key value, not the final identity.
+                    // Linked through the navigation, so the code gets the new student's key on SaveChanges.
                     var tac = new TestAccessCode
                     {
                         Test = test,
-                        Student_Id = student.Id,
+                        Student = student,
                         AccessCode = TestData.GenerateAccessCodeString(),
                         GenerateDate = DateTime.Now
                     };
@@ -159,8 +155,11 @@ namespace ExamJet.Data.Data
             using (var context = new ExamJetDb())
             {
                 var originalStudent = context.Students.SingleOrDefault(c => c.Id == student.Id);
-                // Reads student.Group.Id, so the passed student needs Group set; a missing student
-                // makes originalStudent null and throws a NullReferenceException.
+                if (originalStudent == null)
+                {
+                    throw new EntityNotFoundException("Student not found.");
+                }
+                // Reads student.Group.Id, so the passed student needs Group set.
                 originalStudent.Group_Id = student.Group.Id;
                 originalStudent.PersonalInfo.FirstName = student.PersonalInfo.FirstName;
                 originalStudent.PersonalInfo.LastName = student.PersonalInfo.LastName;

@@ -482,8 +482,9 @@ namespace ExamJet.Data.Data
             {
                 var questionBanks = context.TestQuestionBanks.Where(c => c.Test.Id == testData.Test.Id).ToLookup(c => c.QuestionBank_Id);
                 // Loads the question banks linked to this test, with their answers and categories,
-                // then builds one question entry per question in those banks.
-                var questionBanksData = (from qb in context.QuestionBanks.Include(c => c.Questions.Select(a => a.Answers)).Include(c => c.QuestionCategories).ToList() where questionBanks.Contains(qb.Id) select qb).OrderBy(c => Guid.NewGuid()).Take(testData.Test.NumberOfQuestions)
+                // then builds one question entry per question in those banks, keeping the test's
+                // NumberOfQuestions of them.
+                var questionBanksData = (from qb in context.QuestionBanks.Include(c => c.Questions.Select(a => a.Answers)).Include(c => c.QuestionCategories).ToList() where questionBanks.Contains(qb.Id) select qb).OrderBy(c => Guid.NewGuid())
                              .ToList();
                 var questions = new System.Collections.Generic.List<TestQuestionDataDTO>();
 
@@ -518,7 +519,7 @@ namespace ExamJet.Data.Data
                         DataHelpers.Shuffle(question.Answers);
                     }
                 }
-                return questions;
+                return questions.Take(testData.Test.NumberOfQuestions).ToList();
 
             }
         }

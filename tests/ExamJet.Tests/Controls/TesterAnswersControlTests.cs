@@ -100,6 +100,21 @@ namespace ExamJet.Tests.Controls
             }
         }
 
+        [Fact]
+        public void DroppedMatchMovesToThePanelItIsDroppedOn()
+        {
+            using (var form = new Form())
+            {
+                var rows = Rows(Open(form, QuestionTypes.MatchingDragAndDrop, 2));
+                var dragged = Ui.Field<Control>(rows[0], "textMatch");
+                var target = Ui.Field<Control>(rows[1], "panelMatchAnswer");
+                typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(target,
+                    new object[] { new DragEventArgs(new DataObject(dragged), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) });
+                Assert.Same(target, dragged.Parent);
+                Assert.Same(Ui.Field<Control>(rows[1], "panelMatch"), Ui.Field<Control>(rows[1], "textMatch").Parent);
+            }
+        }
+
         [Theory]
         [InlineData(QuestionTypes.MatchingDragAndDrop, typeof(TesterMatchingDragAndDrop), 3)]
         [InlineData(QuestionTypes.MatchingChooseFromDropDown, typeof(TesterMatchingChooseFromDropDown), 3)]

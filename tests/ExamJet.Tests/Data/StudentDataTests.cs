@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using ExamJet.Core.Exceptions;
 using ExamJet.Data;
@@ -22,6 +23,7 @@ namespace ExamJet.Tests.Data
             StudentData.EditStudentGroup(new StudentGroup { Id = child.Id, Name = "Class 1" });
             child.Parent = parent;
             Assert.Equal("School", StudentData.GetParentStudentGroup(child).Name);
+            Assert.Null(StudentData.GetParentStudentGroup(parent));
             Assert.Equal(new[] { "School", "Class 1" }, StudentData.GetStudentGroups().Select(g => g.Name));
 
             var ann = Make.Student(child.Id, "Ann", "Lee");
@@ -44,6 +46,13 @@ namespace ExamJet.Tests.Data
             StudentData.DeleteStudentGroup(child.Id);
             Assert.Null(StudentData.GetStudentGroup(child.Id));
             Assert.Equal(0, StudentData.StudentCountInGroup(child.Id));
+        }
+
+        [Fact]
+        public void Age_CountsWholeYearsUpToTheBirthday()
+        {
+            Assert.Equal(20, new Student { PersonalInfo = new PersonalInfo { DateBirth = DateTime.Today.AddYears(-20) } }.Age);
+            Assert.Equal(19, new Student { PersonalInfo = new PersonalInfo { DateBirth = DateTime.Today.AddYears(-20).AddDays(1) } }.Age);
         }
 
         [Fact]

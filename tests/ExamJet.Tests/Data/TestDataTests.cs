@@ -254,13 +254,16 @@ namespace ExamJet.Tests.Data
             for (var i = 0; i < 5; i++)
                 Make.Bank("Other" + i, QuestionTypes.Essay);
             var test = Make.Test("T", Make.Bank("Own", QuestionTypes.TrueFalse, QuestionTypes.Numeric), TestAuthorizationType.AnonymousTesting);
-            test.NumberOfQuestions = 1;
+            test.NumberOfQuestions = 2;
             TestData.EditTest(test);
 
             var data = TestData.GetTestForTesterById(test.Id);
             Assert.Equal("T", data.Test.Name);
             Assert.Equal(new[] { "Numeric", "TrueFalse" }, data.Questions.Select(q => q.Question.QuestionTypeEnum.ToString()).OrderBy(t => t));
             Assert.Null(data.Student);
+            test.NumberOfQuestions = 1;
+            TestData.EditTest(test);
+            Assert.NotEqual(QuestionTypes.Essay, TestData.GetTestForTesterById(test.Id).Questions.Single().Question.QuestionTypeEnum);
 
             test.TestAvailability = TestAvailability.AvailableFromUntil;
             test.TestAvailableFrom = DateTime.Now.AddDays(1);

@@ -61,7 +61,8 @@ namespace ExamJet.Domain.Helpers
             try
             {
                 // Creates a WinForms control, so this needs the System.Windows.Forms assembly.
-                text = new RichTextBox {Rtf = text}.Text.Trim();
+                using (var box = new RichTextBox {Rtf = text})
+                    text = box.Text.Trim();
             }
             catch (Exception)
             {

@@ -24,8 +24,8 @@ namespace ExamJet.Domain.ExamJet.Student
         public int? Country_Id { get; set; }
 
         /// <summary>
-        /// Returns 0 when there is no birth date. Only the years are subtracted, so someone born in
-        /// December counts a year older from January. Throws if PersonalInfo is null.
+        /// Returns 0 when there is no birth date. Counts whole years, so it goes up on the birthday.
+        /// Throws if PersonalInfo is null.
         /// </summary>
         public int Age
         {
@@ -36,7 +36,8 @@ namespace ExamJet.Domain.ExamJet.Student
                     return 0;
                 }
 
-                return DateTime.Now.Year - PersonalInfo.DateBirth.Value.Year;
+                var age = DateTime.Now.Year - PersonalInfo.DateBirth.Value.Year;
+                return PersonalInfo.DateBirth.Value.Date > DateTime.Today.AddYears(-age) ? age - 1 : age;
             }
         }
 

@@ -15,6 +15,7 @@ namespace ExamJet.Windows.UI.Components.TestManager
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();
             DevExpress.Utils.ToolTipItem toolTipItem1 = new DevExpress.Utils.ToolTipItem();
@@ -50,7 +51,7 @@ namespace ExamJet.Windows.UI.Components.TestManager
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem11 = new DevExpress.Utils.ToolTipTitleItem();
             DevExpress.Utils.ToolTipItem toolTipItem11 = new DevExpress.Utils.ToolTipItem();
             this.scrollableAnswers = new DevExpress.XtraEditors.XtraScrollableControl();
-            this.barToolbar = new DevExpress.XtraBars.BarManager();
+            this.barToolbar = new DevExpress.XtraBars.BarManager(this.components);
             this.barFormatting = new DevExpress.XtraRichEdit.UI.FontBar();
             this.changeFontNameItem1 = new DevExpress.XtraRichEdit.UI.ChangeFontNameItem();
             this.repositoryItemFontEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemFontEdit();
@@ -69,7 +70,7 @@ namespace ExamJet.Windows.UI.Components.TestManager
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.richEditBarControllerToolbar = new DevExpress.XtraRichEdit.UI.RichEditBarController();
+            this.richEditBarControllerToolbar = new DevExpress.XtraRichEdit.UI.RichEditBarController(this.components);
             this.panelAnswers = new DevExpress.XtraEditors.PanelControl();
             this.panelNumericFooter = new DevExpress.XtraEditors.PanelControl();
             this.radioNumericAnswerAll = new DevExpress.XtraEditors.CheckEdit();

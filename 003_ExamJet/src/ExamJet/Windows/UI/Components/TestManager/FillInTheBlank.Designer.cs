@@ -25,8 +25,9 @@ namespace ExamJet.Windows.UI.Components.TestManager
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FillInTheBlank));
-            this.images16 = new DevExpress.Utils.ImageCollection();
+            this.images16 = new DevExpress.Utils.ImageCollection(this.components);
             this.panelAddDelete = new DevExpress.XtraEditors.PanelControl();
             this.buttonDelete = new DevExpress.XtraEditors.SimpleButton();
             this.buttonAdd = new DevExpress.XtraEditors.SimpleButton();

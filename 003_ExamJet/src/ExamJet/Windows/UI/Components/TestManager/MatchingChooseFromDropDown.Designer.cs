@@ -17,8 +17,9 @@ namespace ExamJet.Windows.UI.Components.TestManager
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MatchingChooseFromDropDown));
-            this.images16 = new DevExpress.Utils.ImageCollection();
+            this.images16 = new DevExpress.Utils.ImageCollection(this.components);
             this.panelAddDelete = new DevExpress.XtraEditors.PanelControl();
             this.buttonDelete = new DevExpress.XtraEditors.SimpleButton();
             this.buttonAdd = new DevExpress.XtraEditors.SimpleButton();

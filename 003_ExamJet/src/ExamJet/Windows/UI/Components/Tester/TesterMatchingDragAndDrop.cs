@@ -87,13 +87,13 @@ namespace ExamJet.Windows.UI.Components.Tester
         }
         private void panelMatchAnswer_DragDrop(object sender, DragEventArgs e)
         {
-            // Moving the match editor under the other panel is the whole drop; its Fill dock makes
-            // it fill the new slot.
-            textMatch.Parent = panelMatchAnswer;
+            // Moving the dragged match editor under this panel is the whole drop; its Fill dock
+            // makes it fill the new slot.
+            ((Control)e.Data.GetData(textMatch.GetType())).Parent = panelMatchAnswer;
         }
         private void panelMatch_DragDrop(object sender, DragEventArgs e)
         {
-            textMatch.Parent = panelMatch;
+            ((Control)e.Data.GetData(textMatch.GetType())).Parent = panelMatch;
         }
         private void panelMatch_DragEnter(object sender, DragEventArgs e)
         {

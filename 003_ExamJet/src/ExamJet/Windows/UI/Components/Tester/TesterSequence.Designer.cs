@@ -30,13 +30,14 @@ namespace ExamJet.Windows.UI.Components.Tester
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TesterSequence));
             this.panelAnswer = new DevExpress.XtraEditors.PanelControl();
             this.panelAdvancedText = new DevExpress.XtraEditors.PanelControl();
             this.textAnswer = new DevExpress.XtraRichEdit.RichEditControl();
             this.panelControl5 = new DevExpress.XtraEditors.PanelControl();
             this.buttonDown = new DevExpress.XtraEditors.SimpleButton();
-            this.images16 = new DevExpress.Utils.ImageCollection();
+            this.images16 = new DevExpress.Utils.ImageCollection(this.components);
             this.buttonUp = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.labelOrderNo = new System.Windows.Forms.Label();
