@@ -70,9 +70,7 @@ namespace ExamJet.Domain.ExamJet.Quiz
         {
             get
             {
-                return NumberValueType != null
-                                                ? (NumberValues?) NumberValueType
-                                                : null;
+                return (NumberValues?) NumberValueType;
             }
         }
     }

@@ -27,19 +27,11 @@ namespace ExamJet.Domain.Shared.Entities
         {
             get
             {
-                var sex = Sex;
-
-                return sex != null
-                           ? (Sex?) sex.GetValueOrDefault()
-                           : null;
+                return (Sex?) Sex;
             }
             set
             {
-                var sex = value;
-
-                Sex = sex != null
-                          ? (int) sex.GetValueOrDefault()
-                          : (int?) null;
+                Sex = (int?) value;
             }
         }
     }
