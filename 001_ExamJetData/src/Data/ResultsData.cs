@@ -293,8 +293,6 @@ namespace ExamJet.Data.Data
                     dTo = new DateTime(dateTo.Value.Year, dateTo.Value.Month, dateTo.Value.Day).AddDays(1).AddTicks(-1);
                 }
 
-                var testResults = context.TestResults.ToList();
-
                 ////Selecting only needed fields for all students (by current test)
                 var res =
                     context.TestResults
@@ -490,7 +488,7 @@ namespace ExamJet.Data.Data
                         PassingScore = d.PassingScore,
                         Passed = d.Passed,
                         GradingScaleName = d.Test.GradingScale.Name,
-                        ContainsEssay = d.Questions.Count(es => es.Question.QuestionType == 8) > 0,
+                        ContainsEssay = d.Questions.Count(es => es.Question.QuestionType == (int)QuestionTypes.Essay) > 0,
                         QuestionsTemp =
                             d.Questions.Select(q => new TestResultStudentQuestionsDTO
                             {
@@ -574,13 +572,13 @@ namespace ExamJet.Data.Data
         {
             using (var context = new ExamJetDb())
             {
-                // Only questions of type 8 that belong to this result are returned. Scored is true
+                // Only essay questions that belong to this result are returned. Scored is true
                 // once at least one essay score exists for the question, and a result with no such
                 // questions gives an empty list.
                 return context.TestResultQuestions
                     .Include(c => c.Question.Answers)
                     .Include(c => c.EssayScores)
-                    .Where(c => c.Question.QuestionType == 8 && c.TestResult_Id == resultId)
+                    .Where(c => c.Question.QuestionType == (int)QuestionTypes.Essay && c.TestResult_Id == resultId)
                     .Select(q => new TestResultEssayDTO
                     {
                         QuestionText = q.Question.Text,

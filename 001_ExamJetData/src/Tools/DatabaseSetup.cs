@@ -66,10 +66,7 @@ namespace ExamJet.Data.Tools
                 dbSettings.ServerName = Cryptography.EncryptStringAES(Cryptography.EncryptStringAES(databaseSettings.ServerName));
                 dbSettings.AuthenticationType = (int)databaseSettings.AuthenticationType;
                 dbSettings.DatabaseName = Cryptography.EncryptStringAES(Cryptography.EncryptStringAES(databaseSettings.DatabaseName));
-                // A value of 1 is compared here, while the reader tests
-                // AuthenticationType.SqlServerAuthentication. Credentials are saved only when these two
-                // agree.
-                if (dbSettings.AuthenticationType == 1)
+                if (dbSettings.AuthenticationType == (int)AuthenticationType.SqlServerAuthentication)
                 {
                     dbSettings.UserName = Cryptography.EncryptStringAES(Cryptography.EncryptStringAES(databaseSettings.UserName));
                     dbSettings.Password = Cryptography.EncryptStringAES(Cryptography.EncryptStringAES(databaseSettings.Password));
@@ -181,13 +178,7 @@ namespace ExamJet.Data.Tools
                     InitialCatalog = dbSettings.DatabaseName
                 };
 
-                // Converts the enum to its name and parses it back. The result equals the input,
-                // but an undefined numeric value produces a name that is not a member, so
-                // Enum.Parse throws.
-                var authenticationType = dbSettings.AuthenticationType.ToString();
-                var authType = (AuthenticationType)Enum.Parse(typeof(AuthenticationType), authenticationType);
-
-                switch (authType)
+                switch (dbSettings.AuthenticationType)
                 {
                     case AuthenticationType.WindowsAuthentication:
                         sqlBuilder.IntegratedSecurity = true;
