@@ -308,7 +308,7 @@ namespace ExamJet.Data.Data
         /// <returns>List of NameValue, ordered by order number</returns>
         public List<EntityData.NameValue> GetQuestionTypeValues()
         {
-            var types = Enum.GetNames(typeof(QuestionTypes)).ToArray();
+            var types = Enum.GetNames(typeof(QuestionTypes));
             // The list is created lazily, so it stays null and null is returned if QuestionTypes
             // has no members. Otherwise the result is never empty.
             List<EntityData.NameValue> retList = null;

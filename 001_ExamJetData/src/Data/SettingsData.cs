@@ -22,7 +22,7 @@ namespace ExamJet.Data.Data
         {
             // Each enum member name becomes the Id and its string value becomes the Value, so
             // callers can map a selection back with Enum.Parse on Id.
-            string[] authenticationTypes = Enum.GetNames(typeof(AuthenticationType)).ToArray();
+            string[] authenticationTypes = Enum.GetNames(typeof(AuthenticationType));
             // Stays null until the first member is seen, so an enum with no members yields null
             // rather than an empty list.
             List<NameValue> authenticationTypesList = null;
@@ -264,8 +264,8 @@ namespace ExamJet.Data.Data
         {
             try
             {
-                // Sets a static name read by ExamJetDb, so it affects every context created
-                // afterwards, not only this one.
+                // Only stored in a static field: ExamJetDb itself connects with
+                // StartupSettings.ConnectionString.
                 ExamJetDb.DatabaseName = databaseName;
                 Database.SetInitializer(new CreateDatabaseIfNotExists<ExamJetDb>());
                 // Database.Create throws if the database already exists, so with the catch below

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using ExamJet.Core.Exceptions;
 using ExamJet.Core.Helpers;
@@ -23,78 +24,78 @@ namespace ExamJet.Data.Data
         /// result is null only if the enum has no members. The five methods below follow the same
         /// pattern.
         /// </summary>
-        public static System.Collections.Generic.List<NameValue> GetShuffleQuestionsValues()
+        public static List<NameValue> GetShuffleQuestionsValues()
         {
-            var names = Enum.GetNames(typeof(ShuffleQuestions)).ToArray();
-            System.Collections.Generic.List<NameValue> list = null;
+            var names = Enum.GetNames(typeof(ShuffleQuestions));
+            List<NameValue> list = null;
             foreach (var name in names)
             {
-                if (list == null) list = new System.Collections.Generic.List<NameValue>();
+                if (list == null) list = new List<NameValue>();
                 var value = ((ShuffleQuestions)Enum.Parse(typeof(ShuffleQuestions), name)).GetStringValue();
                 list.Add(new NameValue { Id = name, Value = value });
             }
             return list;
         }
 
-        public static System.Collections.Generic.List<NameValue> GetShuffleAnswersValues()
+        public static List<NameValue> GetShuffleAnswersValues()
         {
-            var names = Enum.GetNames(typeof(ShuffleAnswers)).ToArray();
-            System.Collections.Generic.List<NameValue> list = null;
+            var names = Enum.GetNames(typeof(ShuffleAnswers));
+            List<NameValue> list = null;
             foreach (var name in names)
             {
-                if (list == null) list = new System.Collections.Generic.List<NameValue>();
+                if (list == null) list = new List<NameValue>();
                 var value = ((ShuffleAnswers)Enum.Parse(typeof(ShuffleAnswers), name)).GetStringValue();
                 list.Add(new NameValue { Id = name, Value = value });
             }
             return list;
         }
 
-        public static System.Collections.Generic.List<NameValue> GetAvailability()
+        public static List<NameValue> GetAvailability()
         {
-            var names = Enum.GetNames(typeof(TestAvailability)).ToArray();
-            System.Collections.Generic.List<NameValue> list = null;
+            var names = Enum.GetNames(typeof(TestAvailability));
+            List<NameValue> list = null;
             foreach (var name in names)
             {
-                if (list == null) list = new System.Collections.Generic.List<NameValue>();
+                if (list == null) list = new List<NameValue>();
                 var value = ((TestAvailability)Enum.Parse(typeof(TestAvailability), name)).GetStringValue();
                 list.Add(new NameValue { Id = name, Value = value });
             }
             return list;
         }
 
-        public static System.Collections.Generic.List<NameValue> GetTestTimeLimit()
+        public static List<NameValue> GetTestTimeLimit()
         {
-            var names = Enum.GetNames(typeof(TestTimeLimit)).ToArray();
-            System.Collections.Generic.List<NameValue> list = null;
+            var names = Enum.GetNames(typeof(TestTimeLimit));
+            List<NameValue> list = null;
             foreach (var name in names)
             {
-                if (list == null) list = new System.Collections.Generic.List<NameValue>();
+                if (list == null) list = new List<NameValue>();
                 var value = ((TestTimeLimit)Enum.Parse(typeof(TestTimeLimit), name)).GetStringValue();
                 list.Add(new NameValue { Id = name, Value = value });
             }
             return list;
         }
 
-        public static System.Collections.Generic.List<NameValue> GetTestTypes()
+        public static List<NameValue> GetTestTypes()
         {
-            var names = Enum.GetNames(typeof(TestType)).ToArray();
-            System.Collections.Generic.List<NameValue> list = null;
+            var names = Enum.GetNames(typeof(TestType));
+            List<NameValue> list = null;
             foreach (var name in names)
             {
-                if (list == null) list = new System.Collections.Generic.List<NameValue>();
+                if (list == null) list = new List<NameValue>();
                 var value = ((TestType)Enum.Parse(typeof(TestType), name)).GetStringValue();
                 list.Add(new NameValue { Id = name, Value = value });
             }
             return list;
         }
 
-        public static System.Collections.Generic.List<NameValue> GetGradyBy()
+        public static List<NameValue> GetGradyBy()
         {
-            var names = Enum.GetNames(typeof(TestGradeBy)).ToArray();
-            System.Collections.Generic.List<NameValue> list = null;
+            var names = Enum.GetNames(typeof(TestGradeBy));
+            List<NameValue> list = null;
             foreach (var name in names)
             {
-                if (list == null) list = new System.Collections.Generic.List<NameValue>();
+                if (list == null) list = new List<NameValue>();
                 var value = ((TestGradeBy)Enum.Parse(typeof(TestGradeBy), name)).GetStringValue();
                 list.Add(new NameValue { Id = name, Value = value });
             }
@@ -239,7 +240,7 @@ namespace ExamJet.Data.Data
                 var testFromDb = context.Tests.Include(c => c.StudentGroups).First(c => c.Id == testId);
                 context.TestAccessCodes.Where(c => c.Test.Id == testId).ToList().ForEach(c => context.TestAccessCodes.Remove(c));
 
-                var students = new System.Collections.Generic.List<Student>();
+                var students = new List<Student>();
                 foreach (var studentGroup in testFromDb.StudentGroups)
                 {
                     // Reads students through StudentData, which uses its own context. The codes
@@ -281,7 +282,7 @@ namespace ExamJet.Data.Data
         /// <summary>
         /// A null argument returns all tests. True or false filters on TestDisabled.
         /// </summary>
-        public static System.Collections.Generic.List<Test> GetTests(bool? testDisabled = null)
+        public static List<Test> GetTests(bool? testDisabled = null)
         {
             using (var context = new ExamJetDb())
             {
@@ -289,7 +290,7 @@ namespace ExamJet.Data.Data
             }
         }
 
-        public static System.Collections.Generic.List<TestDescriptionDTO> GetTestsWithDescription()
+        public static List<TestDescriptionDTO> GetTestsWithDescription()
         {
             using (var context = new ExamJetDb())
             {
@@ -319,7 +320,7 @@ namespace ExamJet.Data.Data
                             break;
                     }
                 }
-                var result = new System.Collections.Generic.List<TestDescriptionDTO>();
+                var result = new List<TestDescriptionDTO>();
                 foreach (var test in resultPre)
                 {
                     // Example: name "Algebra" with description "Unit 2" is shown as "Algebra (Unit
@@ -476,7 +477,7 @@ namespace ExamJet.Data.Data
             }
         }
 
-        private static System.Collections.Generic.List<TestQuestionDataDTO> GetQuestionsForTest(TestDataDTO testData)
+        private static List<TestQuestionDataDTO> GetQuestionsForTest(TestDataDTO testData)
         {
             using (var context = new ExamJetDb())
             {
@@ -486,13 +487,13 @@ namespace ExamJet.Data.Data
                 // NumberOfQuestions of them.
                 var questionBanksData = (from qb in context.QuestionBanks.Include(c => c.Questions.Select(a => a.Answers)).Include(c => c.QuestionCategories).ToList() where questionBanks.Contains(qb.Id) select qb).OrderBy(c => Guid.NewGuid())
                              .ToList();
-                var questions = new System.Collections.Generic.List<TestQuestionDataDTO>();
+                var questions = new List<TestQuestionDataDTO>();
 
                 foreach (var questionBank in questionBanksData)
                 {
                     foreach (var question in questionBank.Questions)
                     {
-                        var questionData = new TestQuestionDataDTO { Question = question, Answers = new System.Collections.Generic.List<TestAnswerDataDTO>() };
+                        var questionData = new TestQuestionDataDTO { Question = question, Answers = new List<TestAnswerDataDTO>() };
                         // Answers start in their OrderNo order. That order is kept only when
                         // answer shuffling is off.
                         foreach (var answer in question.Answers.OrderBy(c => c.OrderNo))
@@ -500,7 +501,6 @@ namespace ExamJet.Data.Data
                             var answerData = new TestAnswerDataDTO { Answer = answer };
                             if (question.QuestionTypeEnum == QuestionTypes.MatchingChooseFromDropDown)
                             {
-                                answerData.MatchAnswers = new System.Collections.Generic.List<Answer>();
                                 answerData.MatchAnswers = GetQuestionMatchValues(question.Id);
                             }
                             questionData.Answers.Add(answerData);
@@ -562,7 +562,7 @@ namespace ExamJet.Data.Data
         /// copiesCount does not affect the result. There is one entry per stored code, each stamped
         /// with today's date.
         /// </summary>
-        public static System.Collections.Generic.List<PrintableAccessCodeDTO> GetAccessCodes(int testId, int copiesCount = 1)
+        public static List<PrintableAccessCodeDTO> GetAccessCodes(int testId, int copiesCount = 1)
         {
             using (var context = new ExamJetDb())
             {
@@ -593,7 +593,7 @@ namespace ExamJet.Data.Data
             }
         }
 
-        private static System.Collections.Generic.List<Answer> GetQuestionMatchValues(int questionId)
+        private static List<Answer> GetQuestionMatchValues(int questionId)
         {
             using (var context = new ExamJetDb())
             {
@@ -723,7 +723,7 @@ namespace ExamJet.Data.Data
             }
         }
 
-        public static System.Collections.Generic.List<GradingScale> GetGradingScales()
+        public static List<GradingScale> GetGradingScales()
         {
             using (var context = new ExamJetDb())
             {
