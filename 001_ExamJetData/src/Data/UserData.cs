@@ -91,13 +91,13 @@ namespace ExamJet.Data.Data
                 roleFromDb.Users.Where(c => !usersLookUp.Contains(c.Id)).ToList().ForEach(
                     c => roleFromDb.Users.Remove(c));
 
-                var lookUp = roleFromDb.Users.ToLookup(c => c.Id);
+                var existingUsersLookUp = roleFromDb.Users.ToLookup(c => c.Id);
                 var usersToAdd =
-                    role.Users.Where(c => !lookUp.Contains(c.Id)).ToList();
+                    role.Users.Where(c => !existingUsersLookUp.Contains(c.Id)).ToList();
 
-                var lookUp2 = usersToAdd.ToLookup(c => c.Id);
+                var usersToAddLookUp = usersToAdd.ToLookup(c => c.Id);
                 var usersList =
-                    db.Users.ToList().Where(c => lookUp2.Contains(c.Id)).ToList();
+                    db.Users.ToList().Where(c => usersToAddLookUp.Contains(c.Id)).ToList();
 
                 roleFromDb.Users.AddRange(usersList);
 
@@ -242,13 +242,13 @@ namespace ExamJet.Data.Data
                 userFromDb.Roles.Where(c => !rolesLookUp.Contains(c.Id)).ToList().ForEach(
                     c => userFromDb.Roles.Remove(c));
 
-                var lookUp = userFromDb.Roles.ToLookup(c => c.Id);
+                var existingRolesLookUp = userFromDb.Roles.ToLookup(c => c.Id);
                 var rolesToAdd =
-                    user.Roles.Where(c => !lookUp.Contains(c.Id)).ToList();
+                    user.Roles.Where(c => !existingRolesLookUp.Contains(c.Id)).ToList();
 
-                var lookUp2 = rolesToAdd.ToLookup(c => c.Id);
+                var rolesToAddLookUp = rolesToAdd.ToLookup(c => c.Id);
                 var rolesList =
-                    db.Roles.ToList().Where(c => lookUp2.Contains(c.Id)).ToList();
+                    db.Roles.ToList().Where(c => rolesToAddLookUp.Contains(c.Id)).ToList();
 
                 userFromDb.Roles.AddRange(rolesList);
 
@@ -294,10 +294,8 @@ namespace ExamJet.Data.Data
         {
             using (var db = new ExamJetDb())
             {
-                User user = db.Users.Include(c => c.Roles).Where(c => c.UserName.ToUpper() == userName.ToUpper()).Where(
+                return db.Users.Include(c => c.Roles).Where(c => c.UserName.ToUpper() == userName.ToUpper()).Where(
                     c => c.IsActive).Where(c => c.Password == password).FirstOrDefault();
-
-                return user;
             }
         }
 
