@@ -347,38 +347,38 @@ namespace ExamJet.Windows.UI.Components.TestManager
 
 
                 case QuestionTypes.MatchingDragAndDrop:
-                    var matching1 = new MatchingDragAndDrop
+                    var matchingDragAndDrop = new MatchingDragAndDrop
                     {
                         Dock = DockStyle.Top,
                         OrderNo = AnswerLastOrderNo() + 1,
                     };
-                    matching1.AddAnswer += AddAnswer;
-                    matching1.DeleteAnswer += DeleteAnswer;
-                    matching1.MoveDown += MoveDown;
-                    matching1.MoveUp += MoveUp;
-                    matching1.TextEnter += TextEnter;
-                    matching1.TextMatchEnter += TextEnter;
+                    matchingDragAndDrop.AddAnswer += AddAnswer;
+                    matchingDragAndDrop.DeleteAnswer += DeleteAnswer;
+                    matchingDragAndDrop.MoveDown += MoveDown;
+                    matchingDragAndDrop.MoveUp += MoveUp;
+                    matchingDragAndDrop.TextEnter += TextEnter;
+                    matchingDragAndDrop.TextMatchEnter += TextEnter;
 
-                    scrollableAnswers.Controls.Add(matching1);
+                    scrollableAnswers.Controls.Add(matchingDragAndDrop);
                     break;
 
 
                 case QuestionTypes.MatchingChooseFromDropDown:
-                    var matching2 = new MatchingChooseFromDropDown
+                    var matchingChooseFromDropDown = new MatchingChooseFromDropDown
                     {
                         Dock = DockStyle.Top,
                         OrderNo = AnswerLastOrderNo() + 1
                     };
-                    matching2.AddAnswer += AddAnswer;
-                    matching2.DeleteAnswer += DeleteAnswer;
-                    matching2.MoveDown += MoveDown;
-                    matching2.MoveUp += MoveUp;
-                    matching2.TextEnter += TextEnter;
-                    matching2.TextMatchEnter += TextMatchEnter;
-                    matching2.AnswerTextChanged += AnswersTextChanged;
-                    matching2.MatchTextChanged += AnswersTextChanged;
+                    matchingChooseFromDropDown.AddAnswer += AddAnswer;
+                    matchingChooseFromDropDown.DeleteAnswer += DeleteAnswer;
+                    matchingChooseFromDropDown.MoveDown += MoveDown;
+                    matchingChooseFromDropDown.MoveUp += MoveUp;
+                    matchingChooseFromDropDown.TextEnter += TextEnter;
+                    matchingChooseFromDropDown.TextMatchEnter += TextMatchEnter;
+                    matchingChooseFromDropDown.AnswerTextChanged += AnswersTextChanged;
+                    matchingChooseFromDropDown.MatchTextChanged += AnswersTextChanged;
 
-                    scrollableAnswers.Controls.Add(matching2);
+                    scrollableAnswers.Controls.Add(matchingChooseFromDropDown);
                     break;
 
 
@@ -605,7 +605,7 @@ namespace ExamJet.Windows.UI.Components.TestManager
         {
             scrollableAnswers.SuspendLayout();
 
-            Control newParent = null;
+            Control oldAnswer = null;
 
             // Finds the row whose OrderNo equals the target slot. If none matches, for example
             // when moving up from 1 (target 0) or down from the last row, nothing changes. A move
@@ -619,49 +619,49 @@ namespace ExamJet.Windows.UI.Components.TestManager
                     case QuestionTypes.TrueFalse:
                         if (((MultipleChoice)control).OrderNo == newOrderNo)
                         {
-                            newParent = (MultipleChoice)control;
+                            oldAnswer = (MultipleChoice)control;
                         }
                         break;
 
                     case QuestionTypes.MultipleAnswers:
                         if (((MultipleAnswers)control).OrderNo == newOrderNo)
                         {
-                            newParent = (MultipleAnswers)control;
+                            oldAnswer = (MultipleAnswers)control;
                         }
                         break;
 
                     case QuestionTypes.Sequence:
                         if (((Sequence)control).OrderNo == newOrderNo)
                         {
-                            newParent = (Sequence)control;
+                            oldAnswer = (Sequence)control;
                         }
                         break;
 
                     case QuestionTypes.MatchingDragAndDrop:
                         if (((MatchingDragAndDrop)control).OrderNo == newOrderNo)
                         {
-                            newParent = (MatchingDragAndDrop)control;
+                            oldAnswer = (MatchingDragAndDrop)control;
                         }
                         break;
 
                     case QuestionTypes.MatchingChooseFromDropDown:
                         if (((MatchingChooseFromDropDown)control).OrderNo == newOrderNo)
                         {
-                            newParent = (MatchingChooseFromDropDown)control;
+                            oldAnswer = (MatchingChooseFromDropDown)control;
                         }
                         break;
 
                     case QuestionTypes.FillInTheBlank:
                         if (((FillInTheBlank)control).OrderNo == newOrderNo)
                         {
-                            newParent = (FillInTheBlank)control;
+                            oldAnswer = (FillInTheBlank)control;
                         }
                         break;
 
                     case QuestionTypes.Numeric:
                         if (((Numeric)control).OrderNo == newOrderNo)
                         {
-                            newParent = (Numeric)control;
+                            oldAnswer = (Numeric)control;
                         }
                         break;
                 }
@@ -672,70 +672,70 @@ namespace ExamJet.Windows.UI.Components.TestManager
             // 1 so the tab-order rebuild in ReorderAnswers sees the new order. For example, moving
             // row 2 down gives row 3 the number 2 and the moved row the number 3, at indexes 1 and
             // 2.
-            if (newParent != null)
+            if (oldAnswer != null)
             {
                 switch (QuestionType)
                 {
                     case QuestionTypes.MultipleChoice:
                     case QuestionTypes.TrueFalse:
-                        ((MultipleChoice)newParent).OrderNo = ((MultipleChoice)answer).OrderNo;
+                        ((MultipleChoice)oldAnswer).OrderNo = ((MultipleChoice)answer).OrderNo;
                         ((MultipleChoice)answer).OrderNo = newOrderNo;
-                        scrollableAnswers.Controls.SetChildIndex(newParent, ((MultipleChoice)newParent).OrderNo - 1);
-                        newParent.TabIndex = ((MultipleChoice)newParent).OrderNo - 1;
+                        scrollableAnswers.Controls.SetChildIndex(oldAnswer, ((MultipleChoice)oldAnswer).OrderNo - 1);
+                        oldAnswer.TabIndex = ((MultipleChoice)oldAnswer).OrderNo - 1;
                         scrollableAnswers.Controls.SetChildIndex(answer, ((MultipleChoice)answer).OrderNo - 1);
                         answer.TabIndex = ((MultipleChoice)answer).OrderNo - 1;
                         break;
 
                     case QuestionTypes.MultipleAnswers:
-                        ((MultipleAnswers)newParent).OrderNo = ((MultipleAnswers)answer).OrderNo;
+                        ((MultipleAnswers)oldAnswer).OrderNo = ((MultipleAnswers)answer).OrderNo;
                         ((MultipleAnswers)answer).OrderNo = newOrderNo;
-                        scrollableAnswers.Controls.SetChildIndex(newParent, ((MultipleAnswers)newParent).OrderNo - 1);
-                        newParent.TabIndex = ((MultipleAnswers)newParent).OrderNo - 1;
+                        scrollableAnswers.Controls.SetChildIndex(oldAnswer, ((MultipleAnswers)oldAnswer).OrderNo - 1);
+                        oldAnswer.TabIndex = ((MultipleAnswers)oldAnswer).OrderNo - 1;
                         scrollableAnswers.Controls.SetChildIndex(answer, ((MultipleAnswers)answer).OrderNo - 1);
                         answer.TabIndex = ((MultipleAnswers)answer).OrderNo - 1;
                         break;
 
                     case QuestionTypes.Sequence:
-                        ((Sequence)newParent).OrderNo = ((Sequence)answer).OrderNo;
+                        ((Sequence)oldAnswer).OrderNo = ((Sequence)answer).OrderNo;
                         ((Sequence)answer).OrderNo = newOrderNo;
-                        scrollableAnswers.Controls.SetChildIndex(newParent, ((Sequence)newParent).OrderNo - 1);
-                        newParent.TabIndex = ((Sequence)newParent).OrderNo - 1;
+                        scrollableAnswers.Controls.SetChildIndex(oldAnswer, ((Sequence)oldAnswer).OrderNo - 1);
+                        oldAnswer.TabIndex = ((Sequence)oldAnswer).OrderNo - 1;
                         scrollableAnswers.Controls.SetChildIndex(answer, ((Sequence)answer).OrderNo - 1);
                         answer.TabIndex = ((Sequence)answer).OrderNo - 1;
                         break;
 
                     case QuestionTypes.MatchingDragAndDrop:
-                        ((MatchingDragAndDrop)newParent).OrderNo = ((MatchingDragAndDrop)answer).OrderNo;
+                        ((MatchingDragAndDrop)oldAnswer).OrderNo = ((MatchingDragAndDrop)answer).OrderNo;
                         ((MatchingDragAndDrop)answer).OrderNo = newOrderNo;
-                        scrollableAnswers.Controls.SetChildIndex(newParent, ((MatchingDragAndDrop)newParent).OrderNo - 1);
-                        newParent.TabIndex = ((MatchingDragAndDrop)newParent).OrderNo - 1;
+                        scrollableAnswers.Controls.SetChildIndex(oldAnswer, ((MatchingDragAndDrop)oldAnswer).OrderNo - 1);
+                        oldAnswer.TabIndex = ((MatchingDragAndDrop)oldAnswer).OrderNo - 1;
                         scrollableAnswers.Controls.SetChildIndex(answer, ((MatchingDragAndDrop)answer).OrderNo - 1);
                         answer.TabIndex = ((MatchingDragAndDrop)answer).OrderNo - 1;
                         break;
 
                     case QuestionTypes.MatchingChooseFromDropDown:
-                        ((MatchingChooseFromDropDown)newParent).OrderNo = ((MatchingChooseFromDropDown)answer).OrderNo;
+                        ((MatchingChooseFromDropDown)oldAnswer).OrderNo = ((MatchingChooseFromDropDown)answer).OrderNo;
                         ((MatchingChooseFromDropDown)answer).OrderNo = newOrderNo;
-                        scrollableAnswers.Controls.SetChildIndex(newParent, ((MatchingChooseFromDropDown)newParent).OrderNo - 1);
-                        newParent.TabIndex = ((MatchingChooseFromDropDown)newParent).OrderNo - 1;
+                        scrollableAnswers.Controls.SetChildIndex(oldAnswer, ((MatchingChooseFromDropDown)oldAnswer).OrderNo - 1);
+                        oldAnswer.TabIndex = ((MatchingChooseFromDropDown)oldAnswer).OrderNo - 1;
                         scrollableAnswers.Controls.SetChildIndex(answer, ((MatchingChooseFromDropDown)answer).OrderNo - 1);
                         answer.TabIndex = ((MatchingChooseFromDropDown)answer).OrderNo - 1;
                         break;
 
                     case QuestionTypes.FillInTheBlank:
-                        ((FillInTheBlank)newParent).OrderNo = ((FillInTheBlank)answer).OrderNo;
+                        ((FillInTheBlank)oldAnswer).OrderNo = ((FillInTheBlank)answer).OrderNo;
                         ((FillInTheBlank)answer).OrderNo = newOrderNo;
-                        scrollableAnswers.Controls.SetChildIndex(newParent, ((FillInTheBlank)newParent).OrderNo - 1);
-                        newParent.TabIndex = ((FillInTheBlank)newParent).OrderNo - 1;
+                        scrollableAnswers.Controls.SetChildIndex(oldAnswer, ((FillInTheBlank)oldAnswer).OrderNo - 1);
+                        oldAnswer.TabIndex = ((FillInTheBlank)oldAnswer).OrderNo - 1;
                         scrollableAnswers.Controls.SetChildIndex(answer, ((FillInTheBlank)answer).OrderNo - 1);
                         answer.TabIndex = ((FillInTheBlank)answer).OrderNo - 1;
                         break;
 
                     case QuestionTypes.Numeric:
-                        ((Numeric)newParent).OrderNo = ((Numeric)answer).OrderNo;
+                        ((Numeric)oldAnswer).OrderNo = ((Numeric)answer).OrderNo;
                         ((Numeric)answer).OrderNo = newOrderNo;
-                        scrollableAnswers.Controls.SetChildIndex(newParent, ((Numeric)newParent).OrderNo - 1);
-                        newParent.TabIndex = ((Numeric)newParent).OrderNo - 1;
+                        scrollableAnswers.Controls.SetChildIndex(oldAnswer, ((Numeric)oldAnswer).OrderNo - 1);
+                        oldAnswer.TabIndex = ((Numeric)oldAnswer).OrderNo - 1;
                         scrollableAnswers.Controls.SetChildIndex(answer, ((Numeric)answer).OrderNo - 1);
                         answer.TabIndex = ((Numeric)answer).OrderNo - 1;
                         break;
@@ -1006,67 +1006,68 @@ namespace ExamJet.Windows.UI.Components.TestManager
                 case QuestionTypes.MultipleChoice:
                 case QuestionTypes.TrueFalse:
 
-                    var controls = ControlsInTabOrder(scrollableAnswers).Cast<MultipleChoice>().ToList();
+                    var multipleChoiceRows = ControlsInTabOrder(scrollableAnswers).Cast<MultipleChoice>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    controls.Reverse();
+                    multipleChoiceRows.Reverse();
 
-                    var k = controls.Count;
+                    var multipleChoiceOrderNo = multipleChoiceRows.Count;
 
-                    foreach (var control in controls)
+                    foreach (var control in multipleChoiceRows)
                     {
-                        control.OrderNo = k--;
+                        control.OrderNo = multipleChoiceOrderNo--;
                         control.TabIndex = control.OrderNo - 1;
                         scrollableAnswers.Controls.Add(control);
 
                         control.MoveUpEnabled = !(control.OrderNo == 1);
-                        // Answers already re-added have OrderNo values from k upward, and the rest
-                        // are not in Controls yet. So AnswerLastOrderNo here always returns the
-                        // current count, and only the row numbered N has Move Down disabled.
+                        // Answers already re-added have OrderNo values from multipleChoiceOrderNo
+                        // upward, and the rest are not in Controls yet. So AnswerLastOrderNo here
+                        // always returns the current count, and only the row numbered N has Move
+                        // Down disabled.
                         control.MoveDownEnabled = !(control.OrderNo == AnswerLastOrderNo());
 
                         // The add and delete buttons are enabled from the count at the start of
                         // the rebuild. These checks must stay in step with the guards at the top
                         // of AddAnswer and DeleteAnswer.
-                        control.AddAnswerEnabled = (controls.Count < AnswersMaxCount);
+                        control.AddAnswerEnabled = (multipleChoiceRows.Count < AnswersMaxCount);
 
-                        control.DeleteAnswerEnabled = (controls.Count > AnswersMinCount);
+                        control.DeleteAnswerEnabled = (multipleChoiceRows.Count > AnswersMinCount);
                     }
                     break;
 
                 case QuestionTypes.MultipleAnswers:
 
-                    var controls2 = ControlsInTabOrder(scrollableAnswers).Cast<MultipleAnswers>().ToList();
+                    var multipleAnswersRows = ControlsInTabOrder(scrollableAnswers).Cast<MultipleAnswers>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    controls2.Reverse();
+                    multipleAnswersRows.Reverse();
 
-                    var k2 = controls2.Count;
+                    var multipleAnswersOrderNo = multipleAnswersRows.Count;
 
-                    foreach (var control in controls2)
+                    foreach (var control in multipleAnswersRows)
                     {
-                        control.OrderNo = k2--;
+                        control.OrderNo = multipleAnswersOrderNo--;
                         control.TabIndex = control.OrderNo - 1;
                         scrollableAnswers.Controls.Add(control);
 
                         control.MoveUpEnabled = !(control.OrderNo == 1);
                         control.MoveDownEnabled = !(control.OrderNo == AnswerLastOrderNo());
 
-                        control.AddAnswerEnabled = (controls2.Count < AnswersMaxCount);
+                        control.AddAnswerEnabled = (multipleAnswersRows.Count < AnswersMaxCount);
 
-                        control.DeleteAnswerEnabled = (controls2.Count > AnswersMinCount);
+                        control.DeleteAnswerEnabled = (multipleAnswersRows.Count > AnswersMinCount);
                     }
                     break;
 
                 case QuestionTypes.Sequence:
 
-                    var controls3 = ControlsInTabOrder(scrollableAnswers).Cast<Sequence>().ToList();
+                    var sequenceRows = ControlsInTabOrder(scrollableAnswers).Cast<Sequence>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    controls3.Reverse();
+                    sequenceRows.Reverse();
 
-                    var k3 = controls3.Count;
+                    var sequenceOrderNo = sequenceRows.Count;
 
-                    foreach (var control in controls3)
+                    foreach (var control in sequenceRows)
                     {
-                        control.OrderNo = k3--;
+                        control.OrderNo = sequenceOrderNo--;
                         control.TextOrderNo = control.OrderNo.ToString();
                         control.TabIndex = control.OrderNo - 1;
                         scrollableAnswers.Controls.Add(control);
@@ -1074,101 +1075,101 @@ namespace ExamJet.Windows.UI.Components.TestManager
                         control.MoveUpEnabled = !(control.OrderNo == 1);
                         control.MoveDownEnabled = !(control.OrderNo == AnswerLastOrderNo());
 
-                        control.AddAnswerEnabled = (controls3.Count < AnswersMaxCount);
+                        control.AddAnswerEnabled = (sequenceRows.Count < AnswersMaxCount);
 
-                        control.DeleteAnswerEnabled = (controls3.Count > AnswersMinCount);
+                        control.DeleteAnswerEnabled = (sequenceRows.Count > AnswersMinCount);
                     }
                     break;
 
                 case QuestionTypes.MatchingDragAndDrop:
 
-                    var controls4 = ControlsInTabOrder(scrollableAnswers).Cast<MatchingDragAndDrop>().ToList();
+                    var dragAndDropRows = ControlsInTabOrder(scrollableAnswers).Cast<MatchingDragAndDrop>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    controls4.Reverse();
+                    dragAndDropRows.Reverse();
 
-                    var k4 = controls4.Count;
+                    var dragAndDropOrderNo = dragAndDropRows.Count;
 
-                    foreach (var control in controls4)
+                    foreach (var control in dragAndDropRows)
                     {
-                        control.OrderNo = k4--;
+                        control.OrderNo = dragAndDropOrderNo--;
                         control.TabIndex = control.OrderNo - 1;
                         scrollableAnswers.Controls.Add(control);
 
                         control.MoveUpEnabled = !(control.OrderNo == 1);
                         control.MoveDownEnabled = !(control.OrderNo == AnswerLastOrderNo());
 
-                        control.AddAnswerEnabled = (controls4.Count < AnswersMaxCount);
+                        control.AddAnswerEnabled = (dragAndDropRows.Count < AnswersMaxCount);
 
-                        control.DeleteAnswerEnabled = (controls4.Count > AnswersMinCount);
+                        control.DeleteAnswerEnabled = (dragAndDropRows.Count > AnswersMinCount);
                     }
                     break;
 
                 case QuestionTypes.MatchingChooseFromDropDown:
 
-                    var controls5 = ControlsInTabOrder(scrollableAnswers).Cast<MatchingChooseFromDropDown>().ToList();
+                    var dropDownRows = ControlsInTabOrder(scrollableAnswers).Cast<MatchingChooseFromDropDown>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    controls5.Reverse();
+                    dropDownRows.Reverse();
 
-                    var k5 = controls5.Count;
+                    var dropDownOrderNo = dropDownRows.Count;
 
-                    foreach (var control in controls5)
+                    foreach (var control in dropDownRows)
                     {
-                        control.OrderNo = k5--;
+                        control.OrderNo = dropDownOrderNo--;
                         control.TabIndex = control.OrderNo - 1;
                         scrollableAnswers.Controls.Add(control);
 
                         control.MoveUpEnabled = !(control.OrderNo == 1);
                         control.MoveDownEnabled = !(control.OrderNo == AnswerLastOrderNo());
 
-                        control.AddAnswerEnabled = (controls5.Count < AnswersMaxCount);
+                        control.AddAnswerEnabled = (dropDownRows.Count < AnswersMaxCount);
 
-                        control.DeleteAnswerEnabled = (controls5.Count > AnswersMinCount);
+                        control.DeleteAnswerEnabled = (dropDownRows.Count > AnswersMinCount);
                     }
                     break;
 
                 case QuestionTypes.FillInTheBlank:
 
-                    var controls6 = ControlsInTabOrder(scrollableAnswers).Cast<FillInTheBlank>().ToList();
+                    var fillInTheBlankRows = ControlsInTabOrder(scrollableAnswers).Cast<FillInTheBlank>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    controls6.Reverse();
+                    fillInTheBlankRows.Reverse();
 
-                    var k6 = controls6.Count;
+                    var fillInTheBlankOrderNo = fillInTheBlankRows.Count;
 
-                    foreach (var control in controls6)
+                    foreach (var control in fillInTheBlankRows)
                     {
-                        control.OrderNo = k6--;
+                        control.OrderNo = fillInTheBlankOrderNo--;
                         control.TabIndex = control.OrderNo - 1;
                         scrollableAnswers.Controls.Add(control);
 
                         control.MoveUpEnabled = !(control.OrderNo == 1);
                         control.MoveDownEnabled = !(control.OrderNo == AnswerLastOrderNo());
 
-                        control.AddAnswerEnabled = (controls6.Count < AnswersMaxCount);
+                        control.AddAnswerEnabled = (fillInTheBlankRows.Count < AnswersMaxCount);
 
-                        control.DeleteAnswerEnabled = (controls6.Count > AnswersMinCount);
+                        control.DeleteAnswerEnabled = (fillInTheBlankRows.Count > AnswersMinCount);
                     }
                     break;
 
                 case QuestionTypes.Numeric:
 
-                    var controls7 = ControlsInTabOrder(scrollableAnswers).Cast<Numeric>().ToList();
+                    var numericRows = ControlsInTabOrder(scrollableAnswers).Cast<Numeric>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    controls7.Reverse();
+                    numericRows.Reverse();
 
-                    var k7 = controls7.Count;
+                    var numericOrderNo = numericRows.Count;
 
-                    foreach (var control in controls7)
+                    foreach (var control in numericRows)
                     {
-                        control.OrderNo = k7--;
+                        control.OrderNo = numericOrderNo--;
                         control.TabIndex = control.OrderNo - 1;
                         scrollableAnswers.Controls.Add(control);
 
                         control.MoveUpEnabled = !(control.OrderNo == 1);
                         control.MoveDownEnabled = !(control.OrderNo == AnswerLastOrderNo());
 
-                        control.AddAnswerEnabled = (controls7.Count < AnswersMaxCount);
+                        control.AddAnswerEnabled = (numericRows.Count < AnswersMaxCount);
                         
-                        control.DeleteAnswerEnabled = (controls7.Count > AnswersMinCount);
+                        control.DeleteAnswerEnabled = (numericRows.Count > AnswersMinCount);
                     }
                     break;
             }

@@ -220,13 +220,13 @@ namespace ExamJet.Windows.UI.Components.TestManager
         private void Matching_Resize(object sender, EventArgs e)
         {
             // panelControl1 is left-docked but hidden, so it is left out of this sum.
-            int charBoxWidth = panelAddDelete.Width + panelUpDown.Width + panelTextAddDeleteDelimiter.Width + panelAddDeleteUpDownDelimiter.Width;
+            int buttonPanelsWidth = panelAddDelete.Width + panelUpDown.Width + panelTextAddDeleteDelimiter.Width + panelAddDeleteUpDownDelimiter.Width;
             // The four right-docked strips have fixed widths, so what is left is split between the
             // two text sides. With the designer sizes: 63 + 65 + 4 + 4 = 136, and 859 - 136 = 723.
             // The answer panel gets 723 / 2 = 361, and the fill-docked match panel takes the other
             // 362.
-            int answerBoxWidth = Width - charBoxWidth;
-            panelAnswerText.Width = answerBoxWidth / 2;
+            int textWidth = Width - buttonPanelsWidth;
+            panelAnswerText.Width = textWidth / 2;
         }
     }
 }

@@ -29,7 +29,7 @@ namespace ExamJet.Windows.UI.Components.TestManager
         /// </summary>
         public Answer AnswerObject { get; set; }
 
-        [Description("Answer's order number"), ]
+        [Description("Answer's order number")]
         public int OrderNo { get; set; }
 
 

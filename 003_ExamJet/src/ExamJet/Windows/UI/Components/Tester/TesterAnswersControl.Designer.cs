@@ -211,31 +211,31 @@ namespace ExamJet.Windows.UI.Components.Tester {
                 case QuestionTypes.MultipleChoice:
                 case QuestionTypes.TrueFalse:
                     return
-                        Answers.Cast<object>()
+                        Answers
                             .Select(c => ((TesterMultipleChoice)c).OrderNo)
                             .Concat(new[] { 0 })
                             .Max();
                 case QuestionTypes.MultipleAnswers:
                     return
-                        Answers.Cast<object>()
+                        Answers
                             .Select(c => ((TesterMultipleAnswers)c).OrderNo)
                             .Concat(new[] { 0 })
                             .Max();
                 case QuestionTypes.Sequence:
                     return
-                        Answers.Cast<object>()
+                        Answers
                             .Select(c => ((TesterSequence)c).AnsweredOrderNo)
                             .Concat(new[] { 0 })
                             .Max();
                 case QuestionTypes.MatchingDragAndDrop:
                     return
-                        Answers.Cast<object>()
+                        Answers
                             .Select(c => ((TesterMatchingDragAndDrop)c).OrderNo)
                             .Concat(new[] { 0 })
                             .Max();
                 case QuestionTypes.MatchingChooseFromDropDown:
                     return
-                        Answers.Cast<object>()
+                        Answers
                             .Select(c => ((TesterMatchingChooseFromDropDown)c).OrderNo)
                             .Concat(new[] { 0 })
                             .Max();
@@ -247,34 +247,34 @@ namespace ExamJet.Windows.UI.Components.Tester {
             switch (QuestionType) {
                 case QuestionTypes.MultipleChoice:
                 case QuestionTypes.TrueFalse:
-                    var sCAns = ControlsInTabOrder(scrollableAnswers).Cast<TesterMultipleChoice>().ToList();
+                    var multipleChoiceRows = ControlsInTabOrder(scrollableAnswers).Cast<TesterMultipleChoice>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    sCAns.Reverse();
-                    var c = sCAns.Count;
-                    foreach (var ans in sCAns) {
-                        ans.OrderNo = c--;
+                    multipleChoiceRows.Reverse();
+                    var multipleChoiceOrderNo = multipleChoiceRows.Count;
+                    foreach (var ans in multipleChoiceRows) {
+                        ans.OrderNo = multipleChoiceOrderNo--;
                         ans.TabIndex = ans.OrderNo - 1;
                         scrollableAnswers.Controls.Add(ans);
                     }
                     break;
                 case QuestionTypes.MultipleAnswers:
-                    var mSAns = ControlsInTabOrder(scrollableAnswers).Cast<TesterMultipleAnswers>().ToList();
+                    var multipleAnswersRows = ControlsInTabOrder(scrollableAnswers).Cast<TesterMultipleAnswers>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    mSAns.Reverse();
-                    var v = mSAns.Count;
-                    foreach (var ans in mSAns) {
-                        ans.OrderNo = v--;
+                    multipleAnswersRows.Reverse();
+                    var multipleAnswersOrderNo = multipleAnswersRows.Count;
+                    foreach (var ans in multipleAnswersRows) {
+                        ans.OrderNo = multipleAnswersOrderNo--;
                         ans.TabIndex = ans.OrderNo - 1;
                         scrollableAnswers.Controls.Add(ans);
                     }
                     break;
                 case QuestionTypes.Sequence:
-                    var sAns = ControlsInTabOrder(scrollableAnswers).Cast<TesterSequence>().ToList();
+                    var sequenceRows = ControlsInTabOrder(scrollableAnswers).Cast<TesterSequence>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    sAns.Reverse();
-                    var b = sAns.Count;
-                    foreach (var ans in sAns) {
-                        ans.AnsweredOrderNo = b--;
+                    sequenceRows.Reverse();
+                    var sequenceOrderNo = sequenceRows.Count;
+                    foreach (var ans in sequenceRows) {
+                        ans.AnsweredOrderNo = sequenceOrderNo--;
                         ans.TabIndex = ans.AnsweredOrderNo - 1;
                         scrollableAnswers.Controls.Add(ans);
                         ans.MoveUpEnabled = ans.AnsweredOrderNo != 1;
@@ -282,23 +282,23 @@ namespace ExamJet.Windows.UI.Components.Tester {
                     }
                     break;
                 case QuestionTypes.MatchingDragAndDrop:
-                    var mdAns = ControlsInTabOrder(scrollableAnswers).Cast<TesterMatchingDragAndDrop>().ToList();
+                    var dragAndDropRows = ControlsInTabOrder(scrollableAnswers).Cast<TesterMatchingDragAndDrop>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    mdAns.Reverse();
-                    var n = mdAns.Count;
-                    foreach (var ans in mdAns) {
-                        ans.OrderNo = n--;
+                    dragAndDropRows.Reverse();
+                    var dragAndDropOrderNo = dragAndDropRows.Count;
+                    foreach (var ans in dragAndDropRows) {
+                        ans.OrderNo = dragAndDropOrderNo--;
                         ans.TabIndex = ans.OrderNo - 1;
                         scrollableAnswers.Controls.Add(ans);
                     }
                     break;
                 case QuestionTypes.MatchingChooseFromDropDown:
-                    var msCAns = ControlsInTabOrder(scrollableAnswers).Cast<TesterMatchingChooseFromDropDown>().ToList();
+                    var dropDownRows = ControlsInTabOrder(scrollableAnswers).Cast<TesterMatchingChooseFromDropDown>().ToList();
                     scrollableAnswers.Controls.Clear();
-                    msCAns.Reverse();
-                    var m = msCAns.Count;
-                    foreach (var ans in msCAns) {
-                        ans.OrderNo = m--;
+                    dropDownRows.Reverse();
+                    var dropDownOrderNo = dropDownRows.Count;
+                    foreach (var ans in dropDownRows) {
+                        ans.OrderNo = dropDownOrderNo--;
                         ans.TabIndex = ans.OrderNo - 1;
                         scrollableAnswers.Controls.Add(ans);
                     }
@@ -324,8 +324,8 @@ namespace ExamJet.Windows.UI.Components.Tester {
             switch (QuestionType) {
                 case QuestionTypes.MultipleChoice:
                 case QuestionTypes.TrueFalse:
-                    var sCAns = scrollableAnswers.Controls.Cast<object>().Select(c => (TesterMultipleChoice)c).ToList();
-                    if (!sCAns.Where(c => c.MarkedAsCorrect).Any()) {
+                    var multipleChoiceRows = scrollableAnswers.Controls.Cast<object>().Select(c => (TesterMultipleChoice)c).ToList();
+                    if (!multipleChoiceRows.Where(c => c.MarkedAsCorrect).Any()) {
                         return AnswerValidationTypes.CorrectAnswerIsNotSelected;
                     }
                     break;

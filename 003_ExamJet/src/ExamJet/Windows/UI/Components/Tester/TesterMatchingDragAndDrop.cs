@@ -49,13 +49,13 @@ namespace ExamJet.Windows.UI.Components.Tester
 
             if (fi != null)
             {
-                DevExpress.XtraRichEdit.Internal.PrintLayout.PageViewInfoGenerator pvig =
+                DevExpress.XtraRichEdit.Internal.PrintLayout.PageViewInfoGenerator generator =
                     (DevExpress.XtraRichEdit.Internal.PrintLayout.PageViewInfoGenerator)fi
                         .GetValue(textAnswer.ActiveView);
 
                 // Adds 10 pixels to the laid-out text height, with a 50-pixel floor: a total of 32
                 // gives 42, raised to 50, and a total of 80 gives 90.
-                this.Height = (int)pvig.TotalHeight + 10;
+                this.Height = (int)generator.TotalHeight + 10;
 
                 if (this.Height < 50)
                 {

@@ -137,7 +137,7 @@ namespace ExamJet.Windows.UI.Components.Tester
             this.checkCorrect.Properties.Images = this.images24;
             this.checkCorrect.Size = new System.Drawing.Size(27, 28);
             this.checkCorrect.TabIndex = 1;
-            this.checkCorrect.CheckedChanged += new System.EventHandler(this.checkCorrect_Click);
+            this.checkCorrect.CheckedChanged += new System.EventHandler(this.checkCorrect_CheckedChanged);
             // 
             // images24
             // 

@@ -48,7 +48,7 @@ namespace ExamJet.Windows.UI.Components.Tester
             set { this.labelLetter.Text = value; }
         }
 
-        private void checkCorrect_Click(object sender, EventArgs e)
+        private void checkCorrect_CheckedChanged(object sender, EventArgs e)
         {
             // This runs on CheckedChanged, so setting MarkedAsCorrect from code raises the event
             // too. The sender is the check box, not this control.
@@ -66,10 +66,10 @@ namespace ExamJet.Windows.UI.Components.Tester
                 BindingFlags.Instance | BindingFlags.NonPublic);
             if (fi != null)
             {
-                PageViewInfoGenerator v = (PageViewInfoGenerator) fi.GetValue(this.textAnswer.ActiveView);
+                PageViewInfoGenerator generator = (PageViewInfoGenerator) fi.GetValue(this.textAnswer.ActiveView);
                 // The row gets 10 pixels of margin and is never shorter than 50. For example, a
                 // TotalHeight of 37 gives 47, which is raised to 50.
-                this.Height = ((int) v.TotalHeight) + 10;
+                this.Height = ((int) generator.TotalHeight) + 10;
 
                 if (this.Height < 50)
                     this.Height = 50;

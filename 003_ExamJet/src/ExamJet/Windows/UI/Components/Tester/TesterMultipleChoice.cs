@@ -63,9 +63,9 @@ namespace ExamJet.Windows.UI.Components.Tester
                 BindingFlags.Instance | BindingFlags.NonPublic);
             if (fi != null)
             {
-                PageViewInfoGenerator v = (PageViewInfoGenerator) fi.GetValue(this.textAnswer.ActiveView);
+                PageViewInfoGenerator generator = (PageViewInfoGenerator) fi.GetValue(this.textAnswer.ActiveView);
                 // The row gets 10 pixels of margin and is never shorter than 50.
-                this.Height = ((int) v.TotalHeight) + 10;
+                this.Height = ((int) generator.TotalHeight) + 10;
 
                 if (this.Height < 50)
                     this.Height = 50;

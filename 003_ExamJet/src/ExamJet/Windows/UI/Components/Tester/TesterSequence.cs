@@ -83,10 +83,10 @@ namespace ExamJet.Windows.UI.Components.Tester
             FieldInfo field = typeof(DevExpress.XtraRichEdit.RichEditView).GetField("pageViewInfoGenerator", BindingFlags.NonPublic | BindingFlags.Instance);
             if (field != null)
             {
-                PageViewInfoGenerator pageViewInfoCreator = (PageViewInfoGenerator)field.GetValue(textAnswer.ActiveView);
+                PageViewInfoGenerator generator = (PageViewInfoGenerator)field.GetValue(textAnswer.ActiveView);
                 // Adds 10 pixels of margin and keeps at least 50; for example, a TotalHeight of
                 // 72.4 gives a height of 82, and 30 gives 50.
-                Height = (int)pageViewInfoCreator.TotalHeight + 10;
+                Height = (int)generator.TotalHeight + 10;
                 if (Height < 50)
                     Height = 50;
             }
